@@ -1,0 +1,23 @@
+using Android.Util;
+using Android.Webkit;
+
+namespace JalbeVio.Wrapper.Droid
+{
+    public class CustomWebChromeClient : WebChromeClient
+    {
+        public CustomWebChromeClient()
+        {
+            WebView.SetWebContentsDebuggingEnabled(true);
+        }
+
+        public override bool OnConsoleMessage(ConsoleMessage consoleMessage)
+        {
+            Log.Debug("Ambulance Reports",
+                      "{0} -- From line {1} of {2}",
+                      consoleMessage.Message(),
+                      consoleMessage.LineNumber(),
+                      consoleMessage.SourceId());
+            return true;
+        }
+    }
+}
