@@ -19,7 +19,7 @@ namespace JalbeVio.Wrapper.Defibrillators.None
             }
         }
 
-        public DefibrillatorPreference Device => DefibrillatorPreference.NoDevice;
+        public DefibrillatorPreference Device => DefibrillatorPreference.None;
 
         public async Task<DefibrillatorResult<byte[]>> GetEcg()
         {

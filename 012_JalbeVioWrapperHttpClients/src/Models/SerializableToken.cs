@@ -30,7 +30,7 @@ namespace JalbeVio.Wrapper.HttpClients.Models
                 return null;
             }
 
-            var response = new TokenResponse(Raw);
+            var response = ProtocolResponse.FromHttpResponseAsync<TokenResponse>(new System.Net.Http.HttpResponseMessage { Content = new System.Net.Http.StringContent(Raw) }).GetAwaiter().GetResult();
 
             // token response store does not have an easy way to store the token created date, so we need to do a little math 
             // to deserialize the expiration date correctly.

@@ -11,6 +11,7 @@ using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
 using NLog;
+using IdentityModel.Client;
 
 namespace JalbeVio.Wrapper.HttpClients.Services
 {

@@ -35,8 +35,17 @@ namespace JalbeVio.Wrapper.HttpClients.Services
                 Query = queryStringObject?.ToQueryString() ?? ""
             };
 
-            // .Result blocks the calling thread until the GET completes.
-            return await this.ReadResponseMessage<T>(HttpClient.GetAsync(builder.Uri).Result);
+            try
+            {
+                // .Result blocks the calling thread until the GET completes.
+                return await this.ReadResponseMessage<T>(HttpClient.GetAsync(builder.Uri).Result);
+            }
+            catch (Exception)
+            {
+                // failed
+            }
+
+            return default(T);
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ using System.Reflection;
 
 namespace JalbeVio.Wrapper.HttpClients.Services
 {
-    public class IdentityHttpService
+    public class IdentityHttpService : IIdentityHttpService
     {
         private readonly IdentityCredentials _credentials;
         private static readonly ILogger Logger = LogManager.GetCurrentClassLogger();
@@ -51,7 +51,7 @@ namespace JalbeVio.Wrapper.HttpClients.Services
 
         }
 
-        private async Task<DiscoveryResponse> GetDiscoveryDocumentAsync()
+        private async Task<DiscoveryDocumentResponse> GetDiscoveryDocumentAsync()
         {
             using (var client = new HttpClient())
             {
@@ -62,11 +62,11 @@ namespace JalbeVio.Wrapper.HttpClients.Services
         /// <summary>
         /// Returns null on success; on failure logs details and returns an error Token.
         /// </summary>
-        private Token ValidateDiscoveryDocumentResponse(DiscoveryResponse discoveryDocument)
+        private Token ValidateDiscoveryDocumentResponse(DiscoveryDocumentResponse discoveryDocument)
         {
             if (discoveryDocument.IsError)
             {
-                Logger.Debug(discoveryDocument.StatusCode.ToString());
+                Logger.Debug(discoveryDocument.HttpStatusCode.ToString());
                 if (!String.IsNullOrEmpty(discoveryDocument.Raw))
                 {
                     Logger.Debug(discoveryDocument.Raw);
@@ -110,9 +110,9 @@ namespace JalbeVio.Wrapper.HttpClients.Services
         {
             // Uses the resource owner password grant with credentials sent as form values and no
             // client secret.
-            using (var tokenClient = new TokenClient(tokenEndpoint, _credentials.ClientId, null, AuthenticationStyle.PostValues))
+            using (var client = new HttpClient())
             {
-                return await tokenClient.RequestResourceOwnerPasswordAsync(_credentials.Username, _credentials.Password); ;
+                return await client.RequestPasswordTokenAsync(new PasswordTokenRequest { Address = tokenEndpoint, ClientId = _credentials.ClientId, ClientCredentialStyle = ClientCredentialStyle.PostBody, UserName = _credentials.Username, Password = _credentials.Password });
             }
         }
     }

@@ -81,7 +81,7 @@ namespace JalbeVio.Wrapper.Logging.NLog.Services
 			}
 			else
 			{
-				if (!LogManager.LogFactory.IsLoggingEnabled())
+				while (!LogManager.LogFactory.IsLoggingEnabled())
 				{
 					LogManager.LogFactory.ResumeLogging();
 				}

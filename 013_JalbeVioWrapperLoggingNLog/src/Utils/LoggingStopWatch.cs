@@ -6,7 +6,7 @@ namespace JalbeVio.Wrapper.Logging.NLog.Utils
 	/// <summary>
 	/// Logs entry to a method and, at Debug level, the elapsed time when Stop is called.
 	/// </summary>
-	public class LoggingStopWatch
+	public class LoggingStopWatch : System.IDisposable
 	{
 		private global::NLog.ILogger _logger;
 		private string _className;
@@ -44,5 +44,7 @@ namespace JalbeVio.Wrapper.Logging.NLog.Utils
 				_logger.Debug($"{_className} : {_methodName} : {_stopWatch.ElapsedMilliseconds} ms");
 			}
 		}
+
+		public void Dispose() => Stop();
 	}
 }
