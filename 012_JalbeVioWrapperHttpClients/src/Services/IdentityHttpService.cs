@@ -66,7 +66,7 @@ namespace JalbeVio.Wrapper.HttpClients.Services
         {
             if (discoveryDocument.IsError)
             {
-                Logger.Debug(discoveryDocument.HttpStatusCode.ToString());
+                Logger.Debug(discoveryDocument.HttpResponse?.StatusCode.ToString());
                 if (!String.IsNullOrEmpty(discoveryDocument.Raw))
                 {
                     Logger.Debug(discoveryDocument.Raw);

@@ -47,6 +47,14 @@ namespace Norderel.SDK.Defigard.Touch7.Protocol
         }
 
         /// <summary>
+        /// Writes the no-date value (all zeros).
+        /// </summary>
+        public static void WriteDateTime(this BinaryWriter writer)
+        {
+            writer.WriteDateTime(null);
+        }
+
+        /// <summary>
         /// Always writes exactly 10 bytes in the layout ReadDateTime expects, so fixed-size records
         /// stay aligned.
         /// </summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using NLog;
-using Norderel.SDK.Defigard.Touch7.ApiMessages;
 
 namespace Norderel.SDK.Defigard.Touch7.Protocol
 {
