@@ -14,6 +14,13 @@ namespace JalbeVio.Wrapper.Defibrillators
         Temperature,
         OxygenSaturation,
         Respiration,
-        Summary
+        Summary,
+        BatteryPercentage,
+        Cpr,
+        Moments,
+        SerialNumber,
+        AnalysisResults,
+        LayPerson,
+        CprStats
     }
 }

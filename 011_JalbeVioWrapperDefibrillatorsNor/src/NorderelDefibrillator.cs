@@ -27,7 +27,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
         /// </summary>
         private Dictionary<DefibrillatorFeatures, bool> _featureMap = new Dictionary<DefibrillatorFeatures, bool>
         {
-            {DefibrillatorFeatures.Ecg, true},
+            {DefibrillatorFeatures.ECG, true},
             {DefibrillatorFeatures.BatteryPercentage, true },
             {DefibrillatorFeatures.Cpr, true },
             {DefibrillatorFeatures.Moments, true },
@@ -61,10 +61,10 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                 case PatientType.Adult:
                     return PadType.Adult;
                 case PatientType.Child:
-                    return PadType.Pediatric;
-                case PatientType.Infant:
-                    return PadType.InfantTrainer;
-                case PatientType.None:
+                    return PadType.Child;
+                case PatientType.Neonate:
+                    return PadType.Neonate;
+                case PatientType.Unknown:
                 default:
                     return PadType.Unknown;
             }

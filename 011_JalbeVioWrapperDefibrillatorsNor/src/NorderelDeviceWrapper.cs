@@ -232,13 +232,10 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                     catch (Exception e)
                     {
                         Logger.Error(e);
-                        throw;
-                    }
-                    finally
-                    {
-                        // The Bluetooth client is disposed on success as well as failure; the
-                        // stream already handed to the device is kept in DeviceStream.
+                        // The Bluetooth client owns the stream, so it is disposed only on failure
+                        // here and otherwise in CloseAsync.
                         this.BluetoothHelper.DisposeBluetoothClient();
+                        throw;
                     }
                 }
             }
@@ -268,6 +265,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                 // close or a close after a disconnect event does not touch it twice.
                 this.DeviceStream?.Close();
                 this.DeviceStream = null;
+                this.BluetoothHelper.DisposeBluetoothClient();
 
                 await this.NorderelDevice.Disconnect();
             }
@@ -294,7 +292,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                 throw new Exception("No ecgs found");
             }
 
-            var result = await this.NorderelDevice.GetRestingEcgAsync(lastRestingEcg, EcgFormat.Norderel);
+            var result = await this.NorderelDevice.GetRestingEcgAsync(lastRestingEcg, EcgFormat.SEMA3);
             return result;
         }
 

@@ -49,8 +49,8 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
                 var events = this._allEvents;
 
                 Event momentEvent = null;
-                // For Default every event and the newest trend record are used, with no cut-off.
-                if (moment != DefibrillatorMeasurementMoment.Default)
+                // For Latest every event and the newest trend record are used, with no cut-off.
+                if (moment != DefibrillatorMeasurementMoment.Latest)
                 {
                     momentEvent = GetEventMoment(moment, this._allEvents);
                     if (momentEvent != null)
@@ -65,7 +65,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
 
                 // Returns null when a non-default moment has no matching event, so callers can
                 // tell a missing moment from a moment without readings.
-                if ((momentEvent != null) || (moment == DefibrillatorMeasurementMoment.Default))
+                if ((momentEvent != null) || (moment == DefibrillatorMeasurementMoment.Latest))
                 {
                     result = new DefibrillatorData()
                     {
@@ -140,7 +140,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
                 Event result = null;
                 switch (moment)
                 {
-                    case DefibrillatorMeasurementMoment.Default:
+                    case DefibrillatorMeasurementMoment.Latest:
                         result = allEvents.OrderByDescending(e => e.EventTime).FirstOrDefault();
                         break;
                     case DefibrillatorMeasurementMoment.SiteArrival:
