@@ -26,11 +26,11 @@ namespace JalbeVio.Wrapper
             switch (Device.RuntimePlatform)
             {
                 case Device.UWP:
-                    return OS.Windows;
+                    return OS.UWP;
                 case Device.Android:
                     return OS.Android;
                 case Device.iOS:
-                    return OS.Ios;
+                    return OS.IOS;
                 default:
                     // Any platform other than UWP, Android or iOS throws, so callers on such a
                     // platform fail here.

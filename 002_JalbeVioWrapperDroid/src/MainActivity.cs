@@ -38,6 +38,8 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
+using Log = Android.Util.Log;
+using ILogService = JalbeVio.Wrapper.Logging.Services.ILogService;
 
 namespace JalbeVio.Wrapper.Droid
 {
@@ -71,6 +73,7 @@ namespace JalbeVio.Wrapper.Droid
             IocContainer.RegisterType<IClearBrowserCacheService, ClearBrowserCacheService>();
             IocContainer.RegisterType<ISupportInfoService, SupportInfoService>();
             IocContainer.RegisterType<IVersionProvider, AndroidVersionProvider>();
+            IocContainer.RegisterType<IAlertService, AlertService>();
             IocContainer.RegisterType<IBluetoothHelper, BluetoothHelper>();
             IocContainer.RegisterType<IDefibrillatorFactory, DefibrillatorFactory>();
             IocContainer.RegisterType<IPdfGenerator, LocalPdfGenerator>();

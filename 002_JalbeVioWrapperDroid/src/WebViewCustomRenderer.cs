@@ -14,15 +14,15 @@ using Xamarin.Forms.Platform.Android;
 using WebView = Android.Webkit.WebView;
 using JalbeVio.Wrapper.Services;
 using Microsoft.AppCenter;
-using Android.Net.Http;
 using Android.Net;
-using Android.Security;
 using Android.App;
 using Android.Content.PM;
 using Android.Widget;
 using JalbeVio.Wrapper.Resources;
 using JalbeVio.Wrapper.Events;
 using JalbeVio.Wrapper.Logging;
+
+[assembly: ExportRenderer(typeof(Xamarin.Forms.WebView), typeof(JalbeVio.Wrapper.Droid.WebViewCustomRenderer))]
 
 namespace JalbeVio.Wrapper.Droid
 {
@@ -83,6 +83,7 @@ namespace JalbeVio.Wrapper.Droid
 
             Control.SetWebViewClient(new CustomWebViewClient(
                 Control.Context.ApplicationContext));
+            Control.SetWebChromeClient(new CustomWebChromeClient());
         }
 
         private void AddJavascriptBridges()

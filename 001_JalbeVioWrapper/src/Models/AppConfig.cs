@@ -216,8 +216,8 @@ namespace JalbeVio.Wrapper.Models
         {
             get
             {
-                // Missing or unparsable values fall back to SmartSample.
-                return !Enum.TryParse(GetValueFromStorage("defibrillatorPreference") ?? "", out DefibrillatorPreference value) ? DefibrillatorPreference.SmartSample : value;
+                // Missing or unparsable values fall back to None.
+                return !Enum.TryParse(GetValueFromStorage("defibrillatorPreference") ?? "", out DefibrillatorPreference value) ? DefibrillatorPreference.None : value;
             }
             set
             {
@@ -238,7 +238,7 @@ namespace JalbeVio.Wrapper.Models
         public void SetLogLevelInCache(LogLevelValue? logLevelValue)
         {
             // A null level is stored as an empty string, which the getter reads back as null.
-            App.Config.SetValueInStorage(LOGLEVEL_CACHE_KEY, logLevelValue.ToString());
+            App.Config.SetValueInStorage(LOGLEVEL_CACHE_KEY, ((int?)logLevelValue).ToString());
         }
 
         public LogLevelValue? GetLogLevelInCache()

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using JalbeVio.Wrapper.TabletActivation;
 using Xamarin.Forms;
 
 namespace JalbeVio.Wrapper.Models

@@ -25,7 +25,7 @@ namespace JalbeVio.Wrapper.Pages
 
         public MibeTroMainPage()
         {
-            var versionProvider = DependencyService.Get<IVersionProvider>();
+            var versionProvider = DependencyService.Resolve<IVersionProvider>();
             var appVersion = versionProvider.GetVersion();
             var buildNumber = versionProvider.GetBuildNumber();
 

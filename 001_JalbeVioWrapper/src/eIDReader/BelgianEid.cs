@@ -61,7 +61,7 @@ namespace JalbeVio.Wrapper.eIDReader
                 // becomes "Aaa DDa".
                 var stringPattern = SyntaxifyStreetAndNumber(eidStreetAndNumber);
                 Analytics.TrackEvent("InvalidStreetAndHouseNumber", new InvalidStreetAndHouseNumberEvent(stringPattern, App.Config.DeviceId));
-                var alertService = DependencyService.Get<IAlertService>();
+                var alertService = DependencyService.Resolve<IAlertService>();
                 alertService?.Alert(Resources.MobileResources.title_invalid_street_or_number, Resources.MobileResources.message_invalid_street_or_number);
             }
         }

@@ -1,6 +1,5 @@
 using System;
 using Android.Content;
-using Android.Provider;
 using Android.Webkit;
 using JalbeVio.Wrapper.Bridges;
 using JalbeVio.Wrapper.Extensions;
@@ -14,7 +13,6 @@ using Xamarin.Forms;
 using DependencyService = Xamarin.Forms.DependencyService;
 using ILogger = NLog.ILogger;
 using LogManager = NLog.LogManager;
-using VersionInfo = JalbeVio.Wrapper.Upgrades.VersionInfo;
 
 namespace JalbeVio.Wrapper.Droid.Bridges
 {

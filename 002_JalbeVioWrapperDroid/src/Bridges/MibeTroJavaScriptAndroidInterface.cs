@@ -213,7 +213,7 @@ namespace JalbeVio.Wrapper.Droid.Bridges
                     case EidReaderPreference.Usb:
                         belgianEid = await BelgianEidUsbReader.ReadBelgianEid(_context, Logger);
                         break;
-                    case EidReaderPreference.BluetoothClassic:
+                    case EidReaderPreference.Bluetooth:
                         EnableBluetooth();
                         belgianEid = await BelgianEidBluetoothReader.ReadBelgianEid(_context, Logger);
                         break;
@@ -221,7 +221,7 @@ namespace JalbeVio.Wrapper.Droid.Bridges
                         var belgianEidLeBluetoothReader = new BelgianEidLeBluetoothReader(_context);
                         belgianEid = await ReadBelgianEidReaderWithCancel(belgianEidLeBluetoothReader);
                         break;
-                    case EidReaderPreference.BluetoothLe_New:
+                    case EidReaderPreference.Melledor:
                         var belgianEidLeBluetoothReaderNew= new BelgianEidLeBluetoothReaderNew();
                         belgianEid = await ReadBelgianEidReaderWithCancel(belgianEidLeBluetoothReaderNew);
                         break;

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace JalbeVio.Wrapper.Pages.Support
 {
-    [XamlFilePath("Pages\\Support\\HttpClientPage.xaml")]
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class HttpClientPage : ContentPage
     {

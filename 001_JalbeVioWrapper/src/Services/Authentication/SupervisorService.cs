@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using IdentityModel.Client;
 using JalbeVio.Wrapper.HttpClients.Models;
 using JalbeVio.Wrapper.HttpClients.Services;
 using Plugin.Connectivity;

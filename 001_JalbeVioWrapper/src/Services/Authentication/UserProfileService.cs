@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using IdentityModel.Client;
 using JalbeVio.Wrapper.HttpClients.Models;
 using JalbeVio.Wrapper.HttpClients.Services;
 using Plugin.Connectivity;

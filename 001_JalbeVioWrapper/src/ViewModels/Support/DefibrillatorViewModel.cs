@@ -116,7 +116,7 @@ namespace JalbeVio.Wrapper.ViewModels.Support
                 ExecutionStatus = "Executing...";
                 // The bridge returns JSON text; empty or null means no reply and is reported apart
                 // from a failed command.
-                var result = _defibrilatorBridge.GetDefibrillatorData(DefibrillatorMeasurementMoment.Demand);
+                var result = _defibrilatorBridge.GetDefibrillatorData(DefibrillatorMeasurementMoment.Latest);
                 if (!string.IsNullOrEmpty(result))
                 {
                     var r = result.FromJsonString<DefibrillatorResult<DefibrillatorData>>();

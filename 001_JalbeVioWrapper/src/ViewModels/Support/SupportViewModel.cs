@@ -9,6 +9,7 @@ using JalbeVio.Wrapper.Services;
 using JalbeVio.Wrapper.Services.Authentication;
 using JalbeVio.Wrapper.Utils;
 using Xamarin.Forms;
+using ILogService = JalbeVio.Wrapper.Logging.Services.ILogService;
 
 namespace JalbeVio.Wrapper.ViewModels.Support
 {

@@ -1,0 +1,10 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Panasonic.Toughpad.Android.Contract {
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.panasonic.toughpad.android.contract']/interface[@name='IBarcodeReader']"
+	[Register ("com/panasonic/toughpad/android/contract/IBarcodeReader", "", "")]
+	public interface IBarcodeReader : global::Android.OS.IInterface, IJavaObject, IDisposable, IJavaPeerable {
+	}
+}
