@@ -393,8 +393,8 @@ namespace JalbeVio.Wrapper.Droid.Bridges
                             _readEcgStatus = true;
                         }
 
-                        // Data is sent to the page as Base64 text.
-                        _ecg = System.Convert.ToBase64String(ecgResult.Data);
+                        // Data is sent to the page as Base64 text; a failed read has none.
+                        _ecg = System.Convert.ToBase64String(ecgResult.Data ?? new byte[0]);
                         // Set only after _ecg is stored so a reader never sees the flag with old
                         // data.
                         _readEcgStatus = true;

@@ -13,7 +13,7 @@ namespace Stubs.Android.Devices
     {
         private static readonly byte[] Atr = { 0x3B, 0x98, 0x13, 0x40, 0x0A, 0xA5, 0x03, 0x01, 0x01, 0x01, 0xAD, 0x13, 0x11 };
 
-        private readonly Dictionary<string, byte[]> _files;
+        private Dictionary<string, byte[]> _files;
         private byte[] _selected;
         private bool _powered;
 
@@ -27,6 +27,16 @@ namespace Stubs.Android.Devices
         /// </summary>
         public static CcidCardReader FromSetting()
         {
+            var files = InsertedCard();
+            return files == null ? null : new CcidCardReader(files);
+        }
+
+        /// <summary>
+        /// The files of the card in the reader now (read again at each power on, so a card taken
+        /// out or changed is seen by a reader that stays connected); null when none is configured.
+        /// </summary>
+        private static Dictionary<string, byte[]> InsertedCard()
+        {
             var path = Environment.GetEnvironmentVariable("JALBEVIO_EID_CARD");
             if (string.IsNullOrEmpty(path))
             {
@@ -34,12 +44,12 @@ namespace Stubs.Android.Devices
             }
             if (Directory.Exists(path))
             {
-                return new CcidCardReader(new[] { "4031", "4033" }.Where(f => File.Exists(Path.Combine(path, f)))
-                    .ToDictionary(f => f, f => File.ReadAllBytes(Path.Combine(path, f))));
+                return new[] { "4031", "4033" }.Where(f => File.Exists(Path.Combine(path, f)))
+                    .ToDictionary(f => f, f => File.ReadAllBytes(Path.Combine(path, f)));
             }
             // A missing file is a reader with no card in it.
             var json = File.Exists(path) ? Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(path)) : new Newtonsoft.Json.Linq.JObject();
-            return new CcidCardReader(json.Properties().ToDictionary(p => p.Name, p => Convert.FromBase64String((string)p.Value)));
+            return json.Properties().ToDictionary(p => p.Name, p => Convert.FromBase64String((string)p.Value));
         }
 
         private bool CardPresent => _files.Count > 0;
@@ -51,6 +61,10 @@ namespace Stubs.Android.Devices
         {
             var type = message[0];
             var sequence = message[6];
+            if (type == 0x62)
+            {
+                _files = InsertedCard() ?? new Dictionary<string, byte[]>();
+            }
             if (!CardPresent)
             {
                 // Command failed, no ICC present; error ICC_MUTE.

@@ -43,6 +43,8 @@ namespace JalbeVio.Wrapper.Tests.App
             button.Command.Execute(null);
 
             Assert.IsType<SettingsPage>(main.Detail);
+            // Every main page heard the poller, the running app's too: back to the front office.
+            MessagingCenter.Send(new Helpers.NavigationMessage(), "frontOffice");
         }
 
         [Theory]

@@ -126,7 +126,9 @@ namespace JalbeVio.Wrapper.ViewModels.Support
                     }
                 }
 
-                if (BelgianEid == null)
+                // The bridge answers "{}" when nothing was read: a card without a name is unread, as
+                // the bridge itself counts it.
+                if (string.IsNullOrWhiteSpace(BelgianEid?.Name))
                 {
                     ExecutionStatus = "No card info read !!!";
                     return;

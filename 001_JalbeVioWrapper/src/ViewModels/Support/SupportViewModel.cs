@@ -187,6 +187,8 @@ namespace JalbeVio.Wrapper.ViewModels.Support
                 var supervisors = await supervisorService.GetSupervisors() ?? new System.Collections.Generic.List<AbiUserModel>();
 
                 IsAuthenticated = supervisors.Any(s => s.Id == profile.Id);
+                // A refused user's token must not count as signed in when this screen opens again.
+                if (!IsAuthenticated) App.Config.Token = null;
             }
             catch (Exception e)
             {

@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using JalbeVio.Wrapper.Enums;
+using JalbeVio.Wrapper.Resources;
+using JalbeVio.Wrapper.ViewModels.Support;
+using Newtonsoft.Json.Linq;
+using Xamarin.Forms;
+using Xunit;
+
+namespace JalbeVio.Wrapper.Tests.Devices
+{
+    /// <summary>
+    /// The eID card read through the CCID reader stand-in behind USB and Bluetooth classic.
+    /// </summary>
+    [Collection("Forms")]
+    public class EidReaderTests : IDisposable
+    {
+        private readonly List<string> _toasts = new List<string>();
+
+        public EidReaderTests()
+        {
+            Android.Widget.Toast.Shown = _toasts.Add;
+        }
+
+        public void Dispose()
+        {
+            Android.Widget.Toast.Shown = null;
+            Environment.SetEnvironmentVariable(Inputs.Card, null);
+        }
+
+        [Theory]
+        [InlineData(EidReaderPreference.Usb, true)]
+        [InlineData(EidReaderPreference.Bluetooth, true)]
+        [InlineData(EidReaderPreference.Usb, false)]
+        [InlineData(EidReaderPreference.Bluetooth, false)]
+        public async Task SmartcardReaderPage_GetEid_ShowsTheCardOrTellsItCouldNotBeRead(EidReaderPreference reader, bool cardInserted)
+        {
+            Environment.SetEnvironmentVariable(Inputs.Card, cardInserted ? Inputs.MakeCard() : null);
+            var viewModel = DependencyService.Resolve<SmartcardReaderViewModel>();
+            viewModel.SelectedSmartCardReaderType = viewModel.SmartCardReaderTypeList.Single(t => t.Value == reader);
+
+            await viewModel.OnGetEid().WaitAsync(TimeSpan.FromSeconds(20));
+
+            var eid = viewModel.BelgianEid;
+            Assert.Equal(reader, global::JalbeVio.Wrapper.App.Config.EidReaderPreference);
+            Assert.False(viewModel.IsBusy);
+            if (cardInserted)
+            {
+                Assert.Equal("Done reading card...", viewModel.ExecutionStatus);
+                Assert.Equal(
+                    new[] { "Peeters", "Jan", "Karel", "80050112345", "1980-05-01T00:00:00", "Kerkstraat", "12", "3000", "Leuven" },
+                    new[] { eid.Name, eid.Firstname, eid.Middlenames, eid.NationalNumber, eid.DateOfBirth, eid.Street, eid.HouseNumber, eid.ZipCode, eid.Municipality });
+                Assert.Empty(_toasts);
+            }
+            else
+            {
+                Assert.Equal("No card info read !!!", viewModel.ExecutionStatus);
+                Assert.Contains(MobileResources.label_eid_could_not_be_read, _toasts);
+            }
+        }
+
+        [Fact]
+        public void FrontOfficeBridge_ReadsTheCardPolledAndBlocking_AndTheDeviceId()
+        {
+            Environment.SetEnvironmentVariable(Inputs.Card, Inputs.MakeCard());
+            global::JalbeVio.Wrapper.App.Config.EidReaderPreference = EidReaderPreference.Usb;
+            var bridge = Inputs.FrontOffice().JavascriptInterfaces["mibeTroNative"];
+
+            Inputs.Call(bridge, "startReadEid");
+            Assert.True(Inputs.WaitFor(() => (bool)Inputs.Call(bridge, "hasReadEid")));
+            var json = (string)Inputs.Call(bridge, "getReadEid");
+
+            var eid = JObject.Parse(json);
+            Assert.Equal(("80050112345", "Peeters", "Jan", "Kerkstraat", "12", "3000", "Leuven"),
+                ((string)eid["nationalNumber"], (string)eid["name"], (string)eid["firstname"], (string)eid["street"], (string)eid["houseNumber"], (string)eid["zipCode"], (string)eid["municipality"]));
+            Assert.Equal(json, Inputs.Call(bridge, "readEid"));
+            Assert.Equal(global::JalbeVio.Wrapper.App.Config.DeviceId, Inputs.Call(bridge, "readDeviceId"));
+        }
+
+        /// <summary>
+        /// A reader answering from a script: each command the app writes (message type, then the
+        /// APDU in hex) is recorded, and the next scripted reply goes back with its sequence number.
+        /// </summary>
+        private sealed class ScriptedReader : eIDReader.BelgianEidReader
+        {
+            private readonly Queue<(byte Type, string Data)> _replies;
+            private byte[] _reply;
+
+            public ScriptedReader(params (byte Type, string Data)[] replies)
+            {
+                _replies = new Queue<(byte, string)>(replies);
+            }
+
+            public List<string> Sent { get; } = new List<string>();
+
+            protected override void WriteApduCommand(byte[] command)
+            {
+                Sent.Add(Convert.ToHexString(command.Take(1).Concat(command.Skip(10)).ToArray()));
+                var (type, data) = _replies.Dequeue();
+                var bytes = Convert.FromHexString(data);
+                _reply = new byte[] { type, (byte)bytes.Length, 0, 0, 0, 0, command[6], 0, 0, 0 }.Concat(bytes).ToArray();
+            }
+
+            protected override int ReadApduCommandResult(byte[] dataBlock)
+            {
+                _reply.CopyTo(dataBlock, 0);
+                return _reply.Length;
+            }
+
+            protected override void LogInfo(string info)
+            {
+            }
+
+            protected override void LogDebug(string debug)
+            {
+            }
+
+            protected override void LogError(string error)
+            {
+            }
+        }
+
+        /// <summary>
+        /// READ BINARY starts with Le 0; 6C xx repeats the offset with Le xx, 6B ends the file, and
+        /// a file whose SELECT fails is read as empty.
+        /// </summary>
+        [Fact]
+        public void BelgianEidReader_RetriesOn6C_EndsOn6B_SkipsAFileWhoseSelectFails()
+        {
+            var identity = Convert.ToHexString(Inputs.Tlv((7, "Peeters")));
+            var reader = new ScriptedReader(
+                (0x81, ""), (0x80, "3B9813400AA503010101AD1311"),
+                (0x80, "9000"), (0x80, "6C09"), (0x80, identity + "9000"), (0x80, "6B00"),
+                (0x80, "6A82"),
+                (0x81, ""));
+
+            var eid = reader.ReadEid();
+
+            Assert.Equal(new[]
+            {
+                "63", "62",
+                "6F00A4080C063F00DF014031", "6F00B0000000", "6F00B0000009", "6F00B0000909",
+                "6F00A4080C063F00DF014033",
+                "63"
+            }, reader.Sent);
+            Assert.Equal("Peeters", eid.Name);
+            Assert.Null(eid.Municipality);
+        }
+    }
+}
