@@ -55,6 +55,37 @@ namespace Stubs.Android.Devices
         private bool CardPresent => _files.Count > 0;
 
         /// <summary>
+        /// Whether a card is in the reader now (without powering it).
+        /// </summary>
+        public bool CardInserted => InsertedCard()?.Count > 0;
+
+        /// <summary>
+        /// The APDU-level use of the reader by the vendor SDK stand-ins, one CCID message each: the ATR,
+        /// or null when no card answers.
+        /// </summary>
+        public byte[] PowerOn() => Data(Exchange(Header(0x62, 0, 0, 0, 0)));
+
+        public void PowerOff() => Exchange(Header(0x63, 0, 0, 0, 0));
+
+        /// <summary>
+        /// The card's response (data and status word), or null when the card is not powered.
+        /// </summary>
+        public byte[] Transmit(byte[] apdu) => Data(Exchange(Header(0x6F, apdu.Length, 0, 0, 0).Concat(apdu).ToArray()));
+
+        /// <summary>
+        /// Transmit as a T=0 reader does it: a command answered 6C xx (wrong length) is sent again with Le xx.
+        /// </summary>
+        public byte[] TransmitT0(byte[] apdu)
+        {
+            var response = Transmit(apdu);
+            return response?.Length == 2 && response[0] == 0x6C
+                ? Transmit(apdu.Take(apdu.Length - 1).Concat(new[] { response[1] }).ToArray())
+                : response;
+        }
+
+        private static byte[] Data(byte[] reply) => reply[7] >> 6 == 0 ? reply.Skip(10).ToArray() : null;
+
+        /// <summary>
         /// Answers one PC_to_RDR message with the RDR_to_PC message the reader sends back.
         /// </summary>
         public byte[] Exchange(byte[] message)

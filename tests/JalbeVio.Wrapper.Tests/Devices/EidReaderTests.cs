@@ -12,7 +12,8 @@ using Xunit;
 namespace JalbeVio.Wrapper.Tests.Devices
 {
     /// <summary>
-    /// The eID card read through the CCID reader stand-in behind USB and Bluetooth classic.
+    /// The eID card read through the CCID reader stand-in behind each reader: USB, Bluetooth classic, and the
+    /// vendor SDK stand-ins of CardEase BLE, Melledor and Toughpad.
     /// </summary>
     [Collection("Forms")]
     public class EidReaderTests : IDisposable
@@ -35,13 +36,26 @@ namespace JalbeVio.Wrapper.Tests.Devices
         [InlineData(EidReaderPreference.Bluetooth, true)]
         [InlineData(EidReaderPreference.Usb, false)]
         [InlineData(EidReaderPreference.Bluetooth, false)]
+        [InlineData(EidReaderPreference.BluetoothLe, true)]
+        [InlineData(EidReaderPreference.Melledor, true)]
+        [InlineData(EidReaderPreference.Toughpad, true)]
+        [InlineData(EidReaderPreference.Toughpad, false)]
         public async Task SmartcardReaderPage_GetEid_ShowsTheCardOrTellsItCouldNotBeRead(EidReaderPreference reader, bool cardInserted)
         {
             Environment.SetEnvironmentVariable(Inputs.Card, cardInserted ? Inputs.MakeCard() : null);
             var viewModel = DependencyService.Resolve<SmartcardReaderViewModel>();
             viewModel.SelectedSmartCardReaderType = viewModel.SmartCardReaderTypeList.Single(t => t.Value == reader);
 
-            await viewModel.OnGetEid().WaitAsync(TimeSpan.FromSeconds(20));
+            // In the foreground, as the user has it (the Melledor SDK lives from resume to pause).
+            Tests.App.FormsFixture.Activity.PerformResume();
+            try
+            {
+                await viewModel.OnGetEid().WaitAsync(TimeSpan.FromSeconds(20));
+            }
+            finally
+            {
+                Tests.App.FormsFixture.Activity.PerformPause();
+            }
 
             var eid = viewModel.BelgianEid;
             Assert.Equal(reader, global::JalbeVio.Wrapper.App.Config.EidReaderPreference);
@@ -57,7 +71,8 @@ namespace JalbeVio.Wrapper.Tests.Devices
             else
             {
                 Assert.Equal("No card info read !!!", viewModel.ExecutionStatus);
-                Assert.Contains(MobileResources.label_eid_could_not_be_read, _toasts);
+                // Shown again 2 s later to stay long on screen (that second show must not reach the next test).
+                Assert.True(Inputs.WaitFor(() => _toasts.Count(t => t == MobileResources.label_eid_could_not_be_read) == 2));
             }
         }
 

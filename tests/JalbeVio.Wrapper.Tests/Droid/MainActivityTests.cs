@@ -49,7 +49,6 @@ namespace JalbeVio.Wrapper.Tests.Droid
             Assert.Equal(new Version(1, 0, 0), DependencyService.Resolve<IVersionProvider>().GetVersion());
             var logs = Path.Combine(Android.Content.Context.HomePath, "files", "logs");
             Assert.NotEmpty(Directory.GetFiles(logs, "*.log"));
-            Assert.Null(MainActivity.ZsEidLibHandle);
         }
 
         [Fact]

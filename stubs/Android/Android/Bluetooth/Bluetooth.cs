@@ -1,8 +1,10 @@
 // Stand-in of Android.Bluetooth: the adapter of this machine. The eID card reader stand-in, when a card
-// is configured ($JALBEVIO_EID_CARD), is a bonded "FT" device whose RFCOMM socket streams reach it.
+// is configured ($JALBEVIO_EID_CARD), is a bonded "FT" device whose RFCOMM socket streams reach it, and an
+// "FT" Bluetooth LE reader that a scan finds (the vendor's SDK stand-in connects to it by its address).
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using Stubs.Android.Devices;
 
@@ -17,6 +19,7 @@ namespace Android.Bluetooth
 
     public enum DeviceClass
     {
+        PeripheralNonKeyboardNonPointing = 1280,
         Unknown = 7936
     }
 
@@ -44,6 +47,18 @@ namespace Android.Bluetooth
             }
         }
 
+        /// <summary>
+        /// The LE card reader in range when a card reader is set.
+        /// </summary>
+        internal static BluetoothDevice LeReader()
+        {
+            var reader = CcidCardReader.FromSetting();
+            return reader == null ? null : new BluetoothDevice("FT-BLE-CCID", "00:00:00:00:00:02", reader) { BluetoothClass = { DeviceClass = DeviceClass.PeripheralNonKeyboardNonPointing } };
+        }
+
+        public BluetoothDevice GetRemoteDevice(string address) =>
+            BondedDevices.Concat(new[] { LeReader() }).FirstOrDefault(d => d?.Address == address) ?? new BluetoothDevice(null, address, null);
+
         public bool Enable() => IsEnabled = true;
 
         public bool CancelDiscovery() => true;
@@ -67,6 +82,8 @@ namespace Android.Bluetooth
         public Bond BondState => Bond.Bonded;
 
         public BluetoothClass BluetoothClass { get; } = new BluetoothClass();
+
+        internal CcidCardReader Reader => _reader;
 
         public BluetoothSocket CreateInsecureRfcommSocketToServiceRecord(Java.Util.UUID uuid) => new BluetoothSocket(new CcidLink(_reader));
     }
@@ -165,12 +182,15 @@ namespace Android.Bluetooth.LE
     }
 
     /// <summary>
-    /// No Bluetooth LE device advertises near this machine: a scan reports nothing.
+    /// The LE card reader, when a card reader is set, is the one device a scan reports (on another thread, as Android does).
     /// </summary>
     public class BluetoothLeScanner : Java.Lang.Object
     {
         public void StartScan(IList<ScanFilter> filters, ScanSettings settings, ScanCallback callback)
         {
+            var device = BluetoothAdapter.LeReader();
+            if (device != null)
+                Task.Run(() => callback.OnScanResult(ScanCallbackType.AllMatches, new ScanResult { Device = device }));
         }
 
         public void StopScan(ScanCallback callback)

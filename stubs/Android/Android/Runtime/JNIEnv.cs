@@ -1,22 +1,27 @@
-// Stand-in of Mono.Android's JNIEnv: no JVM runs on this host. Strings, arrays and streams handed to
-// JNI are kept in a managed reference table; anything that needs a Java class fails as a missing
-// Java class does (Java.Lang.ClassNotFoundException).
+// Stand-in of Mono.Android's JNIEnv: no JVM runs on this host. Java objects (strings, arrays, streams,
+// the objects of the Java class stand-ins, C# objects handed to Java) are kept in a managed reference
+// table; a Java class with no stand-in (Java.Interop.JavaClasses) fails as a missing Java class does
+// (Java.Lang.ClassNotFoundException).
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace Android.Runtime
 {
     public static class JNIEnv
     {
         static readonly Dictionary<IntPtr, object> references = new Dictionary<IntPtr, object>();
+        static readonly ConditionalWeakTable<object, IJavaObject> peers = new ConditionalWeakTable<object, IJavaObject>();
         static long lastReference;
 
         /// <summary>
-        /// Looks up a Java class; no Java classes are loaded on this host.
+        /// Looks up a Java class: only the classes that have a stand-in are loaded on this host.
         /// </summary>
         public static IntPtr FindClass(string classname)
         {
-            throw new Java.Lang.ClassNotFoundException(classname?.Replace('/', '.'));
+            return Add(Java.Interop.JavaClasses.Find(classname) ?? throw new Java.Lang.ClassNotFoundException(classname?.Replace('/', '.')));
         }
 
         public static IntPtr StartCreateInstance(string jniClassName, string signature, params JValue[] constructorParameters)
@@ -111,6 +116,36 @@ namespace Android.Runtime
         public static IntPtr ToLocalJniHandle(IJavaObject value)
         {
             return value == null || value.Handle == IntPtr.Zero ? IntPtr.Zero : NewGlobalRef(value.Handle);
+        }
+
+        /// <summary>
+        /// The managed peer of a Java object: a C# object is its own; a stand-in's object always gets the
+        /// same one, made at first sight as the binding type registered for its Java class (else the type
+        /// asked for).
+        /// </summary>
+        internal static IJavaObject GetPeer(IntPtr handle, JniHandleOwnership transfer, Type type)
+        {
+            var value = Peek(handle);
+            if (value == null)
+                return null;
+            if (!(value is IJavaObject peer) && !peers.TryGetValue(value, out peer))
+            {
+                var name = Java.Interop.JavaClasses.NameOf(value);
+                var peerType = type.Assembly.GetTypes().FirstOrDefault(t => name != null && !t.IsInterface && type.IsAssignableFrom(t)
+                    && t.GetCustomAttribute<RegisterAttribute>(false)?.Name == name) ?? type;
+                peer = (IJavaObject)Activator.CreateInstance(peerType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                    null, new object[] { Add(value), JniHandleOwnership.TransferLocalRef }, null);
+            }
+            if (transfer != JniHandleOwnership.DoNotTransfer)
+                Remove(handle);
+            return peer;
+        }
+
+        internal static void SetPeer(IntPtr handle, IJavaObject peer)
+        {
+            var value = Peek(handle);
+            peers.Remove(value);
+            peers.Add(value, peer);
         }
 
         internal static IntPtr Add(object value)

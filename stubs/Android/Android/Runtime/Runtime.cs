@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Java.Interop;
 
 namespace Android.Runtime
@@ -105,7 +106,8 @@ namespace Android.Runtime
         /// </summary>
         public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer)
         {
-            return (IList<T>)JNIEnv.Take(handle, transfer);
+            var list = (System.Collections.IList)JNIEnv.Take(handle, transfer);
+            return list?.Cast<object>().Select(item => (T)JNIEnv.GetPeer(JNIEnv.Add(item), JniHandleOwnership.TransferLocalRef, typeof(T))).ToList();
         }
     }
 }

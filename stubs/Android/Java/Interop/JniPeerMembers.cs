@@ -1,6 +1,8 @@
-// Stand-in of Java.Interop's JniPeerMembers: no JVM runs on this host, so every member lookup
-// first resolves the Java class, which fails as a missing Java class does (see JNIEnv.FindClass).
+// Stand-in of Java.Interop's JniPeerMembers: no JVM runs on this host. A binding's call of a Java class
+// that has a stand-in (JavaClasses) goes to that stand-in; any other class fails on first use as a
+// missing Java class does (see JNIEnv.FindClass).
 using System;
+using Android.Runtime;
 
 namespace Java.Interop
 {
@@ -36,12 +38,27 @@ namespace Java.Interop
         public JniStaticFields StaticFields { get; }
 
         /// <summary>
-        /// Resolves a "name.signature" member of the Java class; the class lookup throws when the class is absent.
+        /// Runs a "name.signature" member of the Java class on the Java object behind self (null: static).
         /// </summary>
-        internal JniObjectReference Resolve(string encodedMember)
+        internal unsafe object Invoke(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
         {
-            return JniPeerType.GetMember(encodedMember);
+            return JavaClasses.Invoke(JniPeerType.Class, Target(self), encodedMember, parameters);
         }
+
+        internal void Set(string encodedMember, IJavaPeerable self, object value)
+        {
+            JavaClasses.Set(JniPeerType.Class, Target(self), encodedMember, value);
+        }
+
+        /// <summary>
+        /// A returned Java object as a new local reference.
+        /// </summary>
+        internal static JniObjectReference Reference(object value)
+        {
+            return new JniObjectReference(value == null ? IntPtr.Zero : JNIEnv.Add(value));
+        }
+
+        static object Target(IJavaPeerable self) => self == null ? null : JNIEnv.Peek(self.PeerReference.Handle);
     }
 
     /// <summary>
@@ -51,15 +68,16 @@ namespace Java.Interop
     {
         public JniType(string classname)
         {
-            PeerReference = new JniObjectReference(global::Android.Runtime.JNIEnv.FindClass(classname));
+            PeerReference = new JniObjectReference(JNIEnv.FindClass(classname));
+            Class = (Type)JNIEnv.Peek(PeerReference.Handle);
         }
 
         public JniObjectReference PeerReference { get; }
 
-        internal JniObjectReference GetMember(string encodedMember)
-        {
-            throw new global::Java.Lang.NoSuchMethodError(encodedMember);
-        }
+        /// <summary>
+        /// The class's stand-in.
+        /// </summary>
+        internal Type Class { get; }
     }
 
     public sealed unsafe class JniInstanceMethods
@@ -71,36 +89,36 @@ namespace Java.Interop
             this.members = members;
         }
 
+        /// <summary>
+        /// Creates the Java object; its constructor runs here too, so FinishCreateInstance has nothing left to do.
+        /// </summary>
         public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters)
         {
-            return members.Resolve("<init>." + constructorSignature);
+            return JniPeerMembers.Reference(members.Invoke("<init>." + constructorSignature, null, parameters));
         }
 
         public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters)
         {
-            members.Resolve("<init>." + constructorSignature);
         }
 
         public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
         {
-            members.Resolve(encodedMember);
+            members.Invoke(encodedMember, self, parameters);
         }
 
         public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
         {
-            members.Resolve(encodedMember);
-            return false;
+            return (bool)members.Invoke(encodedMember, self, parameters);
         }
 
         public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
         {
-            members.Resolve(encodedMember);
-            return 0;
+            return (int)members.Invoke(encodedMember, self, parameters);
         }
 
         public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
         {
-            return members.Resolve(encodedMember);
+            return JniPeerMembers.Reference(members.Invoke(encodedMember, self, parameters));
         }
     }
 
@@ -115,28 +133,26 @@ namespace Java.Interop
 
         public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters)
         {
-            members.Resolve(encodedMember);
+            members.Invoke(encodedMember, null, parameters);
         }
 
         public bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters)
         {
-            members.Resolve(encodedMember);
-            return false;
+            return (bool)members.Invoke(encodedMember, null, parameters);
         }
 
         public int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters)
         {
-            members.Resolve(encodedMember);
-            return 0;
+            return (int)members.Invoke(encodedMember, null, parameters);
         }
 
         public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters)
         {
-            return members.Resolve(encodedMember);
+            return JniPeerMembers.Reference(members.Invoke(encodedMember, null, parameters));
         }
     }
 
-    public sealed class JniInstanceFields
+    public sealed unsafe class JniInstanceFields
     {
         readonly JniPeerMembers members;
 
@@ -147,27 +163,26 @@ namespace Java.Interop
 
         public bool GetBooleanValue(string encodedMember, IJavaPeerable self)
         {
-            members.Resolve(encodedMember);
-            return false;
+            return (bool)members.Invoke(encodedMember, self, null);
         }
 
         public JniObjectReference GetObjectValue(string encodedMember, IJavaPeerable self)
         {
-            return members.Resolve(encodedMember);
+            return JniPeerMembers.Reference(members.Invoke(encodedMember, self, null));
         }
 
         public void SetValue(string encodedMember, IJavaPeerable self, bool value)
         {
-            members.Resolve(encodedMember);
+            members.Set(encodedMember, self, value);
         }
 
         public void SetValue(string encodedMember, IJavaPeerable self, JniObjectReference value)
         {
-            members.Resolve(encodedMember);
+            members.Set(encodedMember, self, JNIEnv.Peek(value.Handle));
         }
     }
 
-    public sealed class JniStaticFields
+    public sealed unsafe class JniStaticFields
     {
         readonly JniPeerMembers members;
 
@@ -178,23 +193,22 @@ namespace Java.Interop
 
         public int GetInt32Value(string encodedMember)
         {
-            members.Resolve(encodedMember);
-            return 0;
+            return (int)members.Invoke(encodedMember, null, null);
         }
 
         public JniObjectReference GetObjectValue(string encodedMember)
         {
-            return members.Resolve(encodedMember);
+            return JniPeerMembers.Reference(members.Invoke(encodedMember, null, null));
         }
 
         public void SetValue(string encodedMember, int value)
         {
-            members.Resolve(encodedMember);
+            members.Set(encodedMember, null, value);
         }
 
         public void SetValue(string encodedMember, JniObjectReference value)
         {
-            members.Resolve(encodedMember);
+            members.Set(encodedMember, null, JNIEnv.Peek(value.Handle));
         }
     }
 }

@@ -43,5 +43,9 @@ namespace Java.Interop
         public JniArgumentValue(double value) : this() { d = value; }
         public JniArgumentValue(IntPtr value) : this() { l = value; }
         public JniArgumentValue(JniObjectReference value) : this() { l = value.Handle; }
+
+        internal long Int64 => j;
+
+        internal IntPtr Reference => l;
     }
 }

@@ -1,5 +1,6 @@
-// Stand-in of Mono.Android's Java.Lang.Object: a managed object with no Java peer behind it unless a
-// binding attaches one (which, with no JVM on this host, fails as a missing Java class does).
+// Stand-in of Mono.Android's Java.Lang.Object: the managed peer of a Java object. A C# object is its own
+// Java object (handed to Java on first use of its handle); a binding's peer is attached to the Java object
+// of a Java class stand-in (Java.Interop.JavaClasses).
 using System;
 using Android.Runtime;
 using Java.Interop;
@@ -11,6 +12,7 @@ namespace Java.Lang
         static readonly JniPeerMembers _members = new XAPeerMembers("java/lang/Object", typeof(Object));
 
         IntPtr handle;
+        readonly bool bound;
 
         public Object()
         {
@@ -18,10 +20,11 @@ namespace Java.Lang
 
         public Object(IntPtr handle, JniHandleOwnership transfer)
         {
+            bound = true;
             SetHandle(handle, transfer);
         }
 
-        public virtual IntPtr Handle => handle;
+        public virtual IntPtr Handle => handle != IntPtr.Zero || bound ? handle : (handle = JNIEnv.Add(this));
 
         public JniObjectReference PeerReference => new JniObjectReference(handle);
 
@@ -34,12 +37,14 @@ namespace Java.Lang
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
         {
             handle = value;
+            if (value != IntPtr.Zero)
+                JNIEnv.SetPeer(value, this);
         }
 
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer)
             where T : class, IJavaObject
         {
-            return (T)JNIEnv.Take(handle, transfer);
+            return (T)JNIEnv.GetPeer(handle, transfer, typeof(T));
         }
 
         public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer)
@@ -47,6 +52,11 @@ namespace Java.Lang
         {
             return GetObject<T>(handle, transfer);
         }
+
+        /// <summary>
+        /// A bound object shows as its Java object's toString() (an enum constant: its name).
+        /// </summary>
+        public override string ToString() => bound && handle != IntPtr.Zero ? JNIEnv.Peek(handle).ToString() : base.ToString();
 
         public void Dispose()
         {
