@@ -110,7 +110,7 @@ namespace Stubs.Host
             MainLoop.Install();
             global::Android.Widget.Toast.Shown = text => Console.WriteLine("[toast] " + text);
             Xamarin.Essentials.Launcher.Opened += uri => Console.WriteLine("[browser opens] " + uri);
-            global::Android.App.Activity.Started = intent => Console.WriteLine($"[intent] {intent.Action} {intent.Data}");
+            global::Android.App.Activity.Started = intent => Console.WriteLine($"[app started] {intent.Package}: {intent.Data}");
             MessagingCenter.Subscribe<Page, AlertArguments>(Subscriber, Page.AlertSignalName, (page, args) => Dialogs.Add(args));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(Subscriber, Page.ActionSheetSignalName, (page, args) => Dialogs.Add(args));
             new Thread(() =>
@@ -238,8 +238,12 @@ namespace Stubs.Host
                     if (!Application.Current.MainPage.SendBackButtonPressed())
                         Console.WriteLine("(the app did not take back: Android would close the activity)");
                     break;
+                case "link":
+                    var webView = screen.WebViews.Select(Screen.NativeOf).FirstOrDefault(w => w != null) ?? throw new Refused("no Android web view is shown");
+                    webView.LoadUrl(rest);
+                    break;
                 case "help":
-                    Console.WriteLine("tap <text|n>, type <placeholder|n> <text>, pick <title|n> <item>, toggle <n>, menu, answer <button>, back, bridge.method(json args), quit");
+                    Console.WriteLine("tap <text|n>, type <placeholder|n> <text>, pick <title|n> <item>, toggle <n>, menu, answer <button>, back, link <url>, bridge.method(json args), quit");
                     break;
                 default:
                     var call = BridgeCall.Match(line);

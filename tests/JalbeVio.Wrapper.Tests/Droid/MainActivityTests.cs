@@ -71,22 +71,34 @@ namespace JalbeVio.Wrapper.Tests.Droid
         }
 
         [Fact]
-        public void WebLinksLoadInPlaceAndAnIntentNoAppHandlesIsRefused()
+        public void WebLinksLoadInPlaceAndAnIntentStartsItsInstalledAppOrIsRefused()
         {
+            const string scan = "intent://scan/#Intent;scheme=zxing;package=com.google.zxing.client.android;end";
             var webView = FrontOffice();
             var toasts = new List<string>();
+            var started = new List<Android.Content.Intent>();
             Android.Widget.Toast.Shown = toasts.Add;
+            Android.App.Activity.Started = started.Add;
             try
             {
                 webView.LoadUrl("https://localhost/report");
                 Assert.Equal("https://localhost/report", webView.Url);
 
-                webView.LoadUrl("intent://scan/#Intent;scheme=zxing;end");
+                Environment.SetEnvironmentVariable("JALBEVIO_APPS", "com.google.zxing.client.android");
+                webView.LoadUrl(scan);
+                Assert.Equal("com.google.zxing.client.android", Assert.Single(started).Package);
+                Assert.Empty(toasts);
+
+                Environment.SetEnvironmentVariable("JALBEVIO_APPS", null);
+                webView.LoadUrl(scan);
+                Assert.Single(started);
                 Assert.Contains(Resources.MobileResources.label_no_application_that_can_handle_the_request, toasts);
             }
             finally
             {
                 Android.Widget.Toast.Shown = null;
+                Android.App.Activity.Started = null;
+                Environment.SetEnvironmentVariable("JALBEVIO_APPS", null);
             }
         }
     }

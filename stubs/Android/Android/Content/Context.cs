@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Android.Content.PM;
 
 namespace Android.Content
@@ -100,8 +101,8 @@ namespace Android.Content
     }
 
     /// <summary>
-    /// An intent with its action, data URI, categories and extras. An intent: URI names no app
-    /// installed here, so it resolves to none.
+    /// An intent with its action, data URI, package, categories and extras; it resolves when its
+    /// package is installed.
     /// </summary>
     public class Intent : Java.Lang.Object
     {
@@ -122,11 +123,17 @@ namespace Android.Content
 
         public string Data { get; set; }
 
+        public string Package { get; set; }
+
         public List<string> Categories { get; } = new List<string>();
 
         public Intent Selector { get; set; }
 
-        public static Intent ParseUri(string uri, IntentUriType flags) => new Intent { Data = uri };
+        public static Intent ParseUri(string uri, IntentUriType flags)
+        {
+            var package = Regex.Match(uri, ";package=([^;]+)");
+            return new Intent { Data = uri, Package = package.Success ? package.Groups[1].Value : null };
+        }
 
         public Intent AddCategory(string category)
         {
@@ -136,7 +143,7 @@ namespace Android.Content
 
         public Intent SetComponent(ComponentName component) => this;
 
-        public ComponentName ResolveActivity(PackageManager packageManager) => null;
+        public ComponentName ResolveActivity(PackageManager packageManager) => packageManager.ResolveActivity(this);
 
         public Intent PutExtra(string name, bool value)
         {
@@ -176,11 +183,15 @@ namespace Android.Content.PM
     }
 
     /// <summary>
-    /// Answers for the one installed package, the app: its version name is android:versionName of
-    /// the AndroidManifest.xml embedded in the activity's assembly.
+    /// Answers for the installed packages: the app, whose version name is android:versionName of
+    /// the AndroidManifest.xml embedded in the activity's assembly, and the apps of JALBEVIO_APPS
+    /// (package names, ';'-separated) that an intent naming their package starts.
     /// </summary>
     public class PackageManager : Java.Lang.Object
     {
+        internal ComponentName ResolveActivity(Intent intent) =>
+            (Environment.GetEnvironmentVariable("JALBEVIO_APPS") ?? "").Split(';').Contains(intent.Package) ? new ComponentName() : null;
+
         public PackageInfo GetPackageInfo(string packageName, int flags)
         {
             var assembly = Android.App.Application.ActivityAssembly;
