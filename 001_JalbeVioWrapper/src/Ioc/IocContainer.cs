@@ -8,8 +8,8 @@ namespace JalbeVio.Wrapper.Ioc
 {
     /// <summary>
     /// Start-up registrations; once built, DependencyService.Resolve creates registered types
-    /// through their widest constructor, filling each parameter the same way (null when its type
-    /// is not registered).
+    /// through their widest constructor whose parameter types are all registered, filling each
+    /// parameter the same way.
     /// </summary>
     public static class IocContainer
     {
@@ -58,7 +58,9 @@ namespace JalbeVio.Wrapper.Ioc
 
         private static object Create(Type implementation)
         {
-            var constructor = implementation.GetConstructors().OrderByDescending(c => c.GetParameters().Length).First();
+            var constructor = implementation.GetConstructors()
+                .Where(c => c.GetParameters().All(p => Registrations.ContainsKey(p.ParameterType)))
+                .OrderByDescending(c => c.GetParameters().Length).First();
             return constructor.Invoke(constructor.GetParameters().Select(p => Resolve(p.ParameterType)).ToArray());
         }
     }

@@ -1,4 +1,4 @@
-// Stand-in of Android.Widget.Toast: a shown toast reaches the host's screen.
+// Stand-in of Android.Widget.Toast: a shown toast reaches the host's screen; a null context is refused as Android does.
 using System;
 using Android.Content;
 
@@ -19,7 +19,8 @@ namespace Android.Widget
 
         private string _text;
 
-        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast { _text = text };
+        public static Toast MakeText(Context context, string text, ToastLength duration) =>
+            context != null ? new Toast { _text = text } : throw new Java.Lang.NullPointerException("Toast.makeText: context is null");
 
         public void Show()
         {

@@ -76,6 +76,14 @@ namespace Java.Lang
         }
     }
 
+    public class NullPointerException : Exception
+    {
+        public NullPointerException(string message)
+            : base(message)
+        {
+        }
+    }
+
     public class NoSuchMethodError : Throwable
     {
         public NoSuchMethodError(string name)
