@@ -29,15 +29,6 @@ namespace Rg.Plugins.Popup.Pages
         {
             return true;
         }
-
-        /// <summary>
-        /// The host calls this for a tap outside the popup.
-        /// </summary>
-        public async Task SendBackgroundClick()
-        {
-            if (OnBackgroundClicked())
-                await Services.PopupNavigation.Instance.RemovePageAsync(this);
-        }
     }
 }
 
