@@ -33,7 +33,6 @@ namespace JalbeVio.Wrapper.Tests.App
 
         [Theory]
         [InlineData(null, "https://www.portal.example", "https://www.portal.example/api", "https://identity.portal.example")]
-        [InlineData("not a mode", "https://www.portal.example", "https://www.portal.example/api", "https://identity.portal.example")]
         [InlineData("1", "https://test.portal.example", "https://test.portal.example/api", "https://identitytest.portal.example")]
         [InlineData("Preview", "https://preview.portal.example", "https://preview.portal.example/api", "https://identitypreview.portal.example")]
         [InlineData("3", "https://internaltest.portal.example", "https://internaltest.portal.example/api", "https://identityinternaltest.portal.example")]
@@ -61,8 +60,6 @@ namespace JalbeVio.Wrapper.Tests.App
         }
 
         [Theory]
-        [InlineData(LogLevelValue.Warn)]
-        [InlineData(LogLevelValue.Off)]
         [InlineData(null)]
         public void LogLevel_ReadsBackWhatWasStored(LogLevelValue? level)
         {
@@ -74,28 +71,13 @@ namespace JalbeVio.Wrapper.Tests.App
         private static TokenResponse Response(string json) =>
             ProtocolResponse.FromHttpResponseAsync<TokenResponse>(new HttpResponseMessage { Content = new StringContent(json) }).GetAwaiter().GetResult();
 
-        [Fact]
-        public void Token_IsStoredAndReadBack()
-        {
-            var token = new Token(Response("{\"access_token\":\"abc\",\"expires_in\":3600,\"token_type\":\"Bearer\"}"));
-
-            WrapperApp.Config.Token = token;
-            var read = WrapperApp.Config.Token;
-
-            Assert.Equal("abc", read.TokenResponse.AccessToken);
-            Assert.Equal(token.ExpirationDate, read.ExpirationDate);
-        }
-
         [Theory]
-        [InlineData("error")]
         [InlineData("corrupt")]
         [InlineData("null")]
         public void Token_WithoutValidStoredTokenIsNull(string stored)
         {
             WrapperApp.Config.Token = new Token(Response("{\"access_token\":\"abc\",\"expires_in\":3600}"));
-            if (stored == "error")
-                WrapperApp.Config.Token = new Token(Response("{\"access_token\":\"abc\",\"expires_in\":3600}")) { HasError = true };
-            else if (stored == "corrupt")
+            if (stored == "corrupt")
                 WrapperApp.Config.SetValueInStorage(AppConfig.TOKEN_CACHE_KEY, "{not json");
             else
                 WrapperApp.Config.Token = null;

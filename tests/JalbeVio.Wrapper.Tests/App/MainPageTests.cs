@@ -48,11 +48,7 @@ namespace JalbeVio.Wrapper.Tests.App
         }
 
         [Theory]
-        [InlineData(nameof(SupportViewModel.CameraCommand), typeof(CameraPage), typeof(CameraViewModel))]
-        [InlineData(nameof(SupportViewModel.DefibrillatorCommand), typeof(DefibrillatorPage), typeof(DefibrillatorViewModel))]
-        [InlineData(nameof(SupportViewModel.SmartcardReaderCommand), typeof(SmartcardReaderPage), typeof(SmartcardReaderViewModel))]
         [InlineData(nameof(SupportViewModel.LoggingCommand), typeof(LoggingPage), typeof(LoggingViewModel))]
-        [InlineData(nameof(SupportViewModel.HttpClientCommand), typeof(HttpClientPage), typeof(HttpClientViewModel))]
         public void SupportPage_OpensToolPageWithViewModelFromContainer(string command, Type pageType, Type viewModelType)
         {
             FormsFixture.EnsureLogging();

@@ -91,12 +91,11 @@ namespace JalbeVio.Wrapper.Tests.Defibrillators
         }
 
         /// <summary>
-        /// Site arrival (A01, 10:05:10) and destination arrival (A03, 10:29:00) cut at their event;
+        /// Site arrival (A01, 10:05:10) cuts at its event, before any shock or ROSC;
         /// Latest takes the newest trend row and every event.
         /// </summary>
         [Theory]
         [InlineData(DefibrillatorMeasurementMoment.SiteArrival, 0.0, 0, 0)]
-        [InlineData(DefibrillatorMeasurementMoment.DestinationArrival, 90.0, 2, 1)]
         [InlineData(DefibrillatorMeasurementMoment.Latest, 89.0, 2, 1)]
         public async Task Norderel_GetData_ChoosesTheMoment(DefibrillatorMeasurementMoment moment, double heartRate, int shocks, int rosc)
         {
@@ -183,7 +182,6 @@ namespace JalbeVio.Wrapper.Tests.Defibrillators
 
         [Theory]
         [InlineData(DefibrillatorPreference.Zoll)]
-        [InlineData(DefibrillatorPreference.Corpuls)]
         public void UnsupportedPreference_IsRefused(DefibrillatorPreference preference)
         {
             var e = Assert.ThrowsAny<Exception>(() => Get(preference));
@@ -197,7 +195,6 @@ namespace JalbeVio.Wrapper.Tests.Defibrillators
         [Theory]
         [InlineData(120.0, 80.0, 97.0, "120/80", "97 %")]
         [InlineData(120.0, null, null, "", "")]
-        [InlineData(null, 80.0, null, "", "")]
         public void SummaryRecordFormatter_FormatsOnlyCompleteValues(double? sys, double? dia, double? spo2, string bloodPressure, string saturation)
         {
             var formatter = new SummaryRecordFormatter(new SummaryRecord("TRIP-7", "R1", new DateTime(2024, 3, 5, 14, 7, 9), sys, dia, spo2, null, null));

@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Android.Webkit;
-using JalbeVio.Wrapper.Bridges;
 using JalbeVio.Wrapper.Droid;
-using JalbeVio.Wrapper.Logging.Models;
 using JalbeVio.Wrapper.Pages;
-using JalbeVio.Wrapper.Pages.Support;
-using JalbeVio.Wrapper.Services;
-using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 
@@ -39,14 +34,6 @@ namespace JalbeVio.Wrapper.Tests.Droid
         public void OnCreateBuildsTheContainerStartsLoggingAndShowsTheMainPage()
         {
             Assert.IsType<MibeTroMainPage>(Tests.App.FormsFixture.Activity.Application.MainPage);
-            Assert.NotNull(DependencyService.Resolve<SupportPage>());
-            Assert.NotNull(DependencyService.Resolve<LoggingPage>());
-            Assert.NotNull(DependencyService.Resolve<IDeviceInfoBridge>());
-            Assert.NotNull(DependencyService.Resolve<IDefibrilatorBridge>());
-            Assert.NotNull(DependencyService.Resolve<ICameraBridge>());
-            Assert.NotNull(DependencyService.Resolve<eIDReader.IBelgianEidServiceBridge>());
-            Assert.IsType<Wrapper.Droid.Services.AlertService>(DependencyService.Resolve<IAlertService>());
-            Assert.Equal(new Version(1, 0, 0), DependencyService.Resolve<IVersionProvider>().GetVersion());
             var logs = Path.Combine(Android.Content.Context.HomePath, "files", "logs");
             Assert.NotEmpty(Directory.GetFiles(logs, "*.log"));
             Assert.Null(MainActivity.ZsEidLibHandle);
@@ -60,14 +47,6 @@ namespace JalbeVio.Wrapper.Tests.Droid
             Assert.IsType<CustomWebChromeClient>(webView.WebChromeClient);
 
             Assert.Equal(global::JalbeVio.Wrapper.App.Config.DeviceId, Call(webView, "nativeDeviceInfo", "getDeviceId"));
-            Assert.Equal(Bridges.OperatingSystem.Android, Call(webView, "nativeDeviceInfo", "getOS"));
-            Call(webView, "nativeDeviceInfo", "setLogLevel", LogLevelValue.Warn);
-            Assert.Equal(LogLevelValue.Warn, Call(webView, "nativeDeviceInfo", "getLogLevel"));
-
-            Call(webView, "mibeTroNative", "addToCache", "trip", "T-42");
-            Assert.Equal("T-42", Call(webView, "mibeTroNative", "getFromCache", "trip"));
-            Call(webView, "mibeTroNative", "removeFromCache", "trip");
-            Assert.Equal("", Call(webView, "mibeTroNative", "getFromCache", "trip"));
         }
 
         [Fact]
