@@ -91,27 +91,29 @@ namespace Stubs.Android.Vendors
         }
 
         private static bool Ok(byte[] response) => response?.Length >= 2 && response[response.Length - 2] == 0x90 && response[response.Length - 1] == 0x00;
+    }
 
-        /// <summary>
-        /// The tag-length-value records of an eID file, values as text.
-        /// </summary>
-        internal static Dictionary<int, string> Records(byte[] file)
+    /// <summary>
+    /// An eID file as the SDK parses it: its tag-length-value records, values as text.
+    /// </summary>
+    internal abstract class EidFile
+    {
+        private readonly Dictionary<int, string> _records = new Dictionary<int, string>();
+
+        protected EidFile(byte[] file)
         {
-            var records = new Dictionary<int, string>();
             for (var i = 0; i + 1 < file.Length; i += 2 + file[i + 1])
-                records[file[i]] = Encoding.UTF8.GetString(file, i + 2, System.Math.Min(file[i + 1], file.Length - i - 2));
-            return records;
+                _records[file[i]] = Encoding.UTF8.GetString(file, i + 2, System.Math.Min(file[i + 1], file.Length - i - 2));
         }
+
+        protected string Record(int tag) => _records.TryGetValue(tag, out var value) ? value : null;
     }
 
     [JavaClass("be/bridavan/zseidlib/beid/Identity")]
-    internal class Identity
+    internal class Identity : EidFile
     {
-        private readonly Dictionary<int, string> _records;
-
-        public Identity(byte[] file)
+        public Identity(byte[] file) : base(file)
         {
-            _records = ZsEidLib.Records(file);
         }
 
         [JavaMember("getNationalNumber.()Ljava/lang/String;")]
@@ -134,18 +136,13 @@ namespace Stubs.Android.Vendors
 
         [JavaMember("getSex.()Ljava/lang/String;")]
         public string GetSex() => Record(13);
-
-        private string Record(int tag) => _records.TryGetValue(tag, out var value) ? value : null;
     }
 
     [JavaClass("be/bridavan/zseidlib/beid/Address")]
-    internal class Address
+    internal class Address : EidFile
     {
-        private readonly Dictionary<int, string> _records;
-
-        public Address(byte[] file)
+        public Address(byte[] file) : base(file)
         {
-            _records = ZsEidLib.Records(file);
         }
 
         [JavaMember("getStreetAndNumber.()Ljava/lang/String;")]
@@ -156,8 +153,6 @@ namespace Stubs.Android.Vendors
 
         [JavaMember("getMunicipality.()Ljava/lang/String;")]
         public string GetMunicipality() => Record(3);
-
-        private string Record(int tag) => _records.TryGetValue(tag, out var value) ? value : null;
     }
 
     /// <summary>
