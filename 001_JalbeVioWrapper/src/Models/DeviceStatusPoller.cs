@@ -21,11 +21,12 @@ namespace JalbeVio.Wrapper.Models
         {
             IsActive = true;
 
-            // Only the check is locked; two Start calls can both pass it before the loop sets
-            // IsRunning.
+            // The check and the claim share the lock, so of two Start calls only one starts a
+            // loop.
             lock (LockObject)
             {
                 if (IsRunning) return;
+                IsRunning = true;
             }
 
             Task.Run(async () =>

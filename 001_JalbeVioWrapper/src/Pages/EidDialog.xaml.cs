@@ -23,8 +23,8 @@ namespace JalbeVio.Wrapper.Pages
             InitializeComponent();
             CancelButton.Clicked += OnCancelClicked;
             // Polls on a pool thread until the shared token is cancelled or Cancel is pressed; a
-            // token cancelled before start means the task never runs and the popup stays open.
-            _autoCloseTask = Task.Run(AutoClose, cancellationToken.Token);
+            // token already cancelled closes the popup after the first poll.
+            _autoCloseTask = Task.Run(AutoClose);
         }
 
         private async void OnClose(object sender, System.EventArgs e)

@@ -155,9 +155,10 @@ namespace JalbeVio.Wrapper.Pages
             var url = App.Config.ClientUrl + "/" + App.Config.Culture +
                       "/Home/FrontOffice/#/module-ambulance/dashboard";
             
-            // This subscription is renewed on every front office navigation and removed when
-            // settings, support or the not-activated page is shown, so deactivation is only
-            // handled while the front office is in use.
+            // This subscription is renewed on every front office navigation (the earlier one is
+            // dropped first) and removed when settings, support or the not-activated page is
+            // shown, so deactivation is only handled while the front office is in use.
+            MessagingCenter.Unsubscribe<DeviceStatusPoller>(this, "deviceDeactivated");
             MessagingCenter.Subscribe(this, "deviceDeactivated", (DeviceStatusPoller poller) =>
             {
                 Device.BeginInvokeOnMainThread(ShowNotActivatedPage);
@@ -227,9 +228,10 @@ namespace JalbeVio.Wrapper.Pages
         {
             try
             {
-                // Waits synchronously on the task, so a slow service delays startup; a null result
-                // counts as no version.
-                var result = App.AmbuWebInfoService.GetAmbuWebInfo().Result;
+                // Waits synchronously on the task, run off the UI thread so its continuations do
+                // not wait for it; a slow service delays startup and a null result counts as no
+                // version.
+                var result = System.Threading.Tasks.Task.Run(() => App.AmbuWebInfoService.GetAmbuWebInfo()).Result;
                 if (result != null) return result.Version;
                 return "No version found";
             }

@@ -135,9 +135,10 @@ namespace JalbeVio.Wrapper.Services
         {
             try
             {
-                // Blocks on the async call with .Result; any failure, including one wrapped in an
+                // Blocks on the async call, run off the calling (UI) thread so its continuations
+                // do not wait for that thread; any failure, including one wrapped in an
                 // AggregateException, lands in the catch below.
-                InfoModel infoModel = App.AmbuWebInfoService.GetAmbuWebInfo().Result;
+                InfoModel infoModel = System.Threading.Tasks.Task.Run(() => App.AmbuWebInfoService.GetAmbuWebInfo()).Result;
                 if (infoModel != null)
                 {
                     return infoModel.Version;

@@ -24,8 +24,9 @@ namespace JalbeVio.Wrapper.eIDReader
         /// <returns>Een nieuwe BelgianEid instance met de identiteits- en adresgegevens die van de elektronische identiteitskaart gelezen werden.</returns>
         public BelgianEid ReadEid()
         {
-            // Any failure is logged and rethrown, so callers see the original exception. Failures
-            // inside SendApdu are not rethrown; they surface here only as nulls.
+            // Any failure is logged and rethrown, so callers see the original exception. A
+            // transport exception inside SendApdu is rethrown too; a reply that is missing or not
+            // valid surfaces here only as null.
             try
             {
                 LogInfo("CCID : Powering off the device to clear any remaining errors");
@@ -100,7 +101,8 @@ namespace JalbeVio.Wrapper.eIDReader
 
         /// <summary>
         /// Reads the selected file chunk by chunk until the card reports an offset past the end
-        /// (SW1 0x6B). Any transport failure discards everything read so far and returns null.
+        /// (SW1 0x6B) or answers with no data. A missing or invalid reply discards everything
+        /// read so far and returns null.
         /// </summary>
         private byte[] ReadBinary()
         {
@@ -131,7 +133,9 @@ namespace JalbeVio.Wrapper.eIDReader
                         // the corrected Le.
                         continue;
                     }
-                    if (sw1 == 0x6B)
+                    // A reply of the status word alone (an error, or success with no data) ends
+                    // the file too, as the offset would not advance.
+                    if (sw1 == 0x6B || result.Length == 2)
                         break;
             
                     // The trailing two bytes are the status word and are excluded from the file
@@ -231,7 +235,7 @@ namespace JalbeVio.Wrapper.eIDReader
             catch (Exception ex)
             {
                 LogError(ex.ToString());
-                return null;
+                throw;
             }
         }
 

@@ -67,6 +67,10 @@ namespace JalbeVio.Wrapper.eIDReader
                 return null;
             }
 
+            // Without a month name there is no day and month to split off.
+            if (!stringWithoutNonLetterAndDigits.Any(char.IsLetter))
+                return null;
+
             // The day is the run of digits before the first letter. For "12MEI1980" the day is
             // "12", the month is "MEI" and the year is "1980".
             var lengthOfDayPart = stringWithoutNonLetterAndDigits.IndexOf(stringWithoutNonLetterAndDigits.ToCharArray().First(char.IsLetter));

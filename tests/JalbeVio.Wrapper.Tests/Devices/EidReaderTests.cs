@@ -96,7 +96,8 @@ namespace JalbeVio.Wrapper.Tests.Devices
 
         /// <summary>
         /// A reader answering from a script: each command the app writes (message type, then the
-        /// APDU in hex) is recorded, and the next scripted reply goes back with its sequence number.
+        /// APDU in hex) is recorded, and the next scripted reply goes back with its sequence number
+        /// (the last one again once the script ends; type 0: the reader is gone).
         /// </summary>
         private sealed class ScriptedReader : eIDReader.BelgianEidReader
         {
@@ -113,7 +114,9 @@ namespace JalbeVio.Wrapper.Tests.Devices
             protected override void WriteApduCommand(byte[] command)
             {
                 Sent.Add(Convert.ToHexString(command.Take(1).Concat(command.Skip(10)).ToArray()));
-                var (type, data) = _replies.Dequeue();
+                var (type, data) = _replies.Count > 1 ? _replies.Dequeue() : _replies.Peek();
+                if (type == 0)
+                    throw new System.IO.IOException("The reader is gone");
                 var bytes = Convert.FromHexString(data);
                 _reply = new byte[] { type, (byte)bytes.Length, 0, 0, 0, 0, command[6], 0, 0, 0 }.Concat(bytes).ToArray();
             }
@@ -162,6 +165,32 @@ namespace JalbeVio.Wrapper.Tests.Devices
             }, reader.Sent);
             Assert.Equal("Peeters", eid.Name);
             Assert.Null(eid.Municipality);
+        }
+
+        /// <summary>
+        /// A READ BINARY answered by a status word alone ends the file (its offset would not move);
+        /// a reader that fails mid-read fails the read instead of giving an empty card.
+        /// </summary>
+        [Fact]
+        public void BelgianEidReader_EndsAFileOnAReplyWithoutData_FailsWhenTheReaderFails()
+        {
+            var reader = new ScriptedReader((0x81, ""), (0x80, "3B9813400AA503010101AD1311"), (0x80, "9000"));
+            Assert.True(Task.Run(reader.ReadEid).Wait(TimeSpan.FromSeconds(5)));
+            Assert.Equal(2, reader.Sent.Count(c => c == "6F00B0000000"));
+
+            var failing = new ScriptedReader((0x81, ""), (0x80, "3B9813400AA503010101AD1311"), (0x80, "9000"), (0, ""));
+            Assert.Throws<System.IO.IOException>(() => failing.ReadEid());
+        }
+
+        [Fact]
+        public void EidDialog_OpenedWithAnEndedToken_ClosesItself()
+        {
+            using var token = new System.Threading.CancellationTokenSource();
+            token.Cancel();
+            var dialog = new Pages.EidDialog(token);
+            Rg.Plugins.Popup.Services.PopupNavigation.Instance.PushAsync(dialog).Wait();
+
+            Assert.True(Inputs.WaitFor(() => !Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Contains(dialog), 5));
         }
     }
 }

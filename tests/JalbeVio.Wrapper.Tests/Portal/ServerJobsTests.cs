@@ -210,6 +210,42 @@ namespace JalbeVio.Wrapper.Tests.Portal
             Assert.False(Shown(ButtonOf(DependencyService.Resolve<SupportPage>(), "Camera")));
         }
 
+        /// <summary>
+        /// A new sign-in whose profile cannot be read (the API out of reach: another environment's
+        /// address, while the token still comes from this machine) ends the supervisor's.
+        /// </summary>
+        [Fact]
+        public void SupportLogin_ASignInWithoutProfileSignsTheSupervisorOut()
+        {
+            FormsFixture.EnsureLogging();
+            WrapperApp.Config.Token = null;
+            var page = DependencyService.Resolve<SupportPage>();
+            var viewModel = (SupportViewModel)page.BindingContext;
+            void SignIn(string name)
+            {
+                var entries = FormsFixture.Descendants(page).OfType<Entry>().ToArray();
+                entries[0].Text = name;
+                entries[1].Text = name;
+                ButtonOf(page, "Login").Command.Execute(null);
+                Assert.True(WaitFor(() => !viewModel.IsBusy));
+            }
+
+            SignIn("supervisor");
+            Assert.True(Shown(ButtonOf(page, "Camera")));
+            WrapperApp.Config.SetValueInStorage("deviceMode", ((int)Models.DeviceMode.Test).ToString());
+            try
+            {
+                SignIn("crew");
+            }
+            finally
+            {
+                WrapperApp.Config.SetValueInStorage("deviceMode", ((int)Models.DeviceMode.Development).ToString());
+            }
+
+            Assert.False(Shown(ButtonOf(page, "Camera")));
+            Assert.False(Shown(ButtonOf(DependencyService.Resolve<SupportPage>(), "Camera")));
+        }
+
         [Fact]
         public void HttpClientPage_GetsTokenAndDefibrillatorSummaryPdfOfTheRecords()
         {

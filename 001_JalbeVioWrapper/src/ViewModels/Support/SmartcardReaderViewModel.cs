@@ -101,8 +101,9 @@ namespace JalbeVio.Wrapper.ViewModels.Support
 
                 _belgianEidServiceBridge.StartReadEid();
 
-                // Polls every 250 ms on a worker thread until the bridge reports a read. There is
-                // no timeout, so without a card this loop does not end and IsBusy stays true.
+                // Polls every 250 ms on a worker thread until the bridge reports a read. The loop
+                // has no timeout of its own: the bridge's reads end on theirs, with or without a
+                // card.
                 var hasReadEid = await Task.Run(async () =>
                 {
                     var result = false;

@@ -169,9 +169,11 @@ namespace JalbeVio.Wrapper.ViewModels.Support
                 var profileService = new UserProfileService(Token);
                 var profile = await profileService.GetProfile();
 
-                // With no profile, IsAuthenticated keeps its previous value.
+                // With no profile the new token is unchecked: no one counts as signed in.
                 if (profile == null)
                 {
+                    IsAuthenticated = false;
+                    App.Config.Token = null;
                     return;
                 }
 
@@ -192,8 +194,10 @@ namespace JalbeVio.Wrapper.ViewModels.Support
             }
             catch (Exception e)
             {
-                // Exceptions are only logged; IsAuthenticated keeps its previous value.
+                // A failed sign-in leaves no one signed in, as a refused one does.
                 _logger.Error(e);
+                IsAuthenticated = false;
+                App.Config.Token = null;
             }
             finally
             {
