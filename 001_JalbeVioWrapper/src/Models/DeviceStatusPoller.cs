@@ -21,12 +21,11 @@ namespace JalbeVio.Wrapper.Models
         {
             IsActive = true;
 
-            // The check and the claim share the lock, so of two Start calls only one starts a
-            // loop.
+            // Only the check is locked; two Start calls can both pass it before the loop sets
+            // IsRunning.
             lock (LockObject)
             {
                 if (IsRunning) return;
-                IsRunning = true;
             }
 
             Task.Run(async () =>
