@@ -131,7 +131,7 @@ namespace JalbeVio.Wrapper.Droid
         private static BluetoothDevice GetBondedDevice(ICollection<BluetoothDevice> devices)
         {
             foreach (var device in devices)
-                if ((device.Name.StartsWith("FT") || device.Name.Contains("Bridavan")) && device.BondState == Bond.Bonded)           
+                if ((device.Name?.StartsWith("FT") == true || device.Name?.Contains("Bridavan") == true) && device.BondState == Bond.Bonded)           
                     return device;
             
 

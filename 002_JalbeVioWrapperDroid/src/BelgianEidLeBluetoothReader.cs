@@ -242,6 +242,8 @@ namespace JalbeVio.Wrapper.Droid
                     catch (Exception e)
                     {
                         Logger.Error(e);
+                        // A reader that keeps failing is asked again at the same pace.
+                        await Task.Delay(500);
                     }
                 }
                 return false;
@@ -258,7 +260,7 @@ namespace JalbeVio.Wrapper.Droid
             {
                 cardReader.PowerOn();
 
-                await Task.Delay(SleepTimeout, cancellationToken);
+                await Task.Delay(SleepTimeout);
                 if (cancellationToken.IsCancellationRequested)
                     return null;
 
@@ -271,14 +273,14 @@ namespace JalbeVio.Wrapper.Droid
                     && await SelectDf01Folder(cardReader)
                     && await SelectIdentityFolder(cardReader))
                 {
-                    identityBytes = await ReadBinary(cardReader);
+                    identityBytes = await ReadBinary(cardReader) ?? new byte[] { };
                 }
 
                 if (await SelectMasterFolder(cardReader)
                     && await SelectDf01Folder(cardReader)
                     && await SelectAddressFolder(cardReader))
                 {
-                    addressBytes = await ReadBinary(cardReader);
+                    addressBytes = await ReadBinary(cardReader) ?? new byte[] { };
                 }
 
                 if (identityBytes.Length == 0 && addressBytes.Length == 0)
@@ -391,8 +393,9 @@ namespace JalbeVio.Wrapper.Droid
                                 }
                                 var responseLength = responseLg[0];
                                 // A reply of status word only (2 bytes), usually an error at end
-                                // of file, ends the loop and returns the bytes gathered so far.
-                                if (responseLength > 2)
+                                // of file, ends the loop and returns the bytes gathered so far,
+                                // unless it is 6C xx (wrong length), which the card answers alone.
+                                if (responseLength > 2 || (responseLength == 2 && response[0] == 0x6C))
                                 {
                                     int sw1 = response[responseLength - 2] & 0xff;
                                     int sw2 = response[responseLength - 1] & 0xff;

@@ -85,8 +85,8 @@ namespace JalbeVio.Wrapper.Droid
             try
             {
                 var rc = ReturnCode.CardError;
-                // Power-on is retried every 250 ms until OK or cancellation; on cancellation the
-                // identity is still read with the card unpowered.
+                // Power-on is retried every 250 ms until OK or cancellation; a card that never
+                // powered on is not read.
                 await Task.Run(() =>
                 {
                     do
@@ -96,6 +96,8 @@ namespace JalbeVio.Wrapper.Droid
                             Thread.Sleep(250);
                     } while (rc != ReturnCode.Ok && !cancellationToken.IsCancellationRequested);
                 });
+                if (rc != ReturnCode.Ok)
+                    return null;
                 var identity = mLib.Identity;
                 var address = mLib.Address;
 

@@ -16,17 +16,17 @@ namespace JalbeVio.Wrapper.Droid
 
         protected override void LogError(string error)
         {
-            _logger.Error("JalbeVio", error);
+            _logger.Error("JalbeVio: " + error);
         }
 
         protected override void LogDebug(string debug)
         {
-            _logger.Debug("JalbeVio", debug);
+            _logger.Debug("JalbeVio: " + debug);
         }
 
         protected override void LogInfo(string info)
         {
-            _logger.Info("JalbeVio", info);
+            _logger.Info("JalbeVio: " + info);
         }
     }
 }

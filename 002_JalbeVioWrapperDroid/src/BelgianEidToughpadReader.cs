@@ -98,14 +98,14 @@ namespace JalbeVio.Wrapper.Droid
                         success = await SelectIdentityFolder(cardReader);
 
                     if (success)
-                        identityBytes = await ReadBinary(cardReader);
+                        identityBytes = await ReadBinary(cardReader) ?? new byte[0];
 
 
                     //ADDRESS ------------------------------------------------------------------
                     if (await SelectMasterFolder(cardReader))
                         if (await SelectDf01Folder(cardReader))
                             if (await SelectAddressFolder(cardReader))
-                                addressBytes = await ReadBinary(cardReader);
+                                addressBytes = await ReadBinary(cardReader) ?? new byte[0];
 
                     // Only when both reads came back empty is this treated as failure; one empty
                     // file is still passed to FromBytes.
@@ -232,10 +232,10 @@ namespace JalbeVio.Wrapper.Droid
                         if (receivedLength <= 2)
                             break;
 
-                        // The whole response is written and counted into the offset, including any
-                        // trailing bytes of the response.
-                        streamWriter.Write(dataBlock, 0, receivedLength);
-                        currentIndex += dataBlock.Length;
+                        // The data is written and counted into the offset without the trailing
+                        // status word.
+                        streamWriter.Write(dataBlock, 0, receivedLength - 2);
+                        currentIndex += receivedLength - 2;
                     }
 
                     return await Task.FromResult(memStream.ToArray());

@@ -63,6 +63,8 @@ namespace JalbeVio.Wrapper.Droid
                 var intf = GetCscIdInterface(connectedDevice.Item1);
                 if (intf != null)
                     cscIdInterfaceList.Add(Tuple.Create(connectedDevice.Item1, connectedDevice.Item2, intf));
+                else
+                    connectedDevice.Item2.Close();
             });
 
             if (cscIdInterfaceList.Count == 0)
@@ -94,11 +96,16 @@ namespace JalbeVio.Wrapper.Droid
 
                     if (addressData != null &&
                         !string.IsNullOrWhiteSpace(addressData.NationalNumber))
+                    {
+                        // The readers not tried are closed too.
+                        cscIdInterfaces.ForEach(t => t.Item2.Close());
                         return addressData;
+                    }
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
-                    //Catch and do nothing, continue to next device
+                    // Logged, then on to the next device
+                    logger.Error(e);
                 }
                 finally
                 {

@@ -7,7 +7,10 @@ namespace JalbeVio.Wrapper.Droid
     {
         public CustomWebChromeClient()
         {
+#if DEBUG
+            // Only debug builds open the page to a remote debugger.
             WebView.SetWebContentsDebuggingEnabled(true);
+#endif
         }
 
         public override bool OnConsoleMessage(ConsoleMessage consoleMessage)

@@ -86,7 +86,8 @@ namespace JalbeVio.Wrapper.Droid
                         view.GoBack();
                     }
 
-                    return false;
+                    // Taken over: the WebView must not load the intent link itself.
+                    return true;
                 }
                 
                 view.Context.StartActivity(intent);

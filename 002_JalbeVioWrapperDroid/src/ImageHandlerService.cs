@@ -29,11 +29,14 @@ namespace JalbeVio.Wrapper.Droid
             {
                 var matrix = new Matrix();
                 matrix.PostRotate(180);
-                bitmap = Bitmap.CreateBitmap(bitmap, 0, 0, bitmap.Width, bitmap.Height, matrix, true);
+                var decoded = bitmap;
+                bitmap = Bitmap.CreateBitmap(decoded, 0, 0, decoded.Width, decoded.Height, matrix, true);
+                decoded.Recycle();
             }
 
             //resize picture
             var remiageImageBitmap = Bitmap.CreateScaledBitmap(bitmap, (bitmap.Width / 2), (bitmap.Height / 2), false);
+            bitmap.Recycle();
             string base64String = string.Empty;
 
             //3. Create a stream so that we con convert it in memory image into base64string. 
@@ -47,6 +50,7 @@ namespace JalbeVio.Wrapper.Droid
                 await ms.ReadAsync(buffStream, 0, (int)stremLength);
                 base64String = Convert.ToBase64String(buffStream);
             }
+            remiageImageBitmap.Recycle();
             return base64String;
         }
     }

@@ -24,7 +24,8 @@ namespace JalbeVio.Wrapper.Droid
 
             if (Build.VERSION.SdkInt >= BuildVersionCodes.Tiramisu)
             {
-                activity.RegisterReceiver(this, filter, ActivityFlags.GrantWriteUriPermission);
+                // Not exported: only the app's own permission intent reaches it.
+                activity.RegisterReceiver(this, filter, ReceiverFlags.NotExported);
             }
             else
             {
@@ -38,9 +39,11 @@ namespace JalbeVio.Wrapper.Droid
         {
             DeferredPermissionGranted = new();
 
-            var intent = new Intent(ActionUsbPermission);
+            // Mutable, so the system can add the "permission" answer; explicit, as Android asks of
+            // a mutable intent.
+            var intent = new Intent(ActionUsbPermission).SetPackage(Activity.PackageName);
             var permissionIntent = PendingIntent.GetBroadcast(
-                Activity, 0, intent, PendingIntentFlags.Immutable);
+                Activity, 0, intent, PendingIntentFlags.Mutable);
 
             Manager.RequestPermission(device, permissionIntent);
 

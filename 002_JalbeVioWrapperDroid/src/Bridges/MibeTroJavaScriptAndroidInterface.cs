@@ -243,8 +243,9 @@ namespace JalbeVio.Wrapper.Droid.Bridges
 
                 return belgianEid?.ToJsonString();
             }
-            catch
+            catch (Exception e)
             {
+                Logger.Error(e);
                 return null;
             }
         }
@@ -390,7 +391,6 @@ namespace JalbeVio.Wrapper.Droid.Bridges
                         if (!ecgResult.Success)
                         {
                             ShowAlertMessage(string.Format(MobileResources.error_failed_to_read_ecg, ecgResult.FailureReason));
-                            _readEcgStatus = true;
                         }
 
                         // Data is sent to the page as Base64 text; a failed read has none.

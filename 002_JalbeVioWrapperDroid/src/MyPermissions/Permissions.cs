@@ -16,7 +16,8 @@ namespace JalbeVio.Wrapper.Droid.MyPermissions
                 (Android.Manifest.Permission.BluetoothAdmin, true),
                 (Android.Manifest.Permission.BluetoothAdvertise, true),
                 (Android.Manifest.Permission.BluetoothConnect, true),
-                (Android.Manifest.Permission.BluetoothPrivileged, true),
+                // Granted to system apps only: not asked at run time, as with any install-time permission.
+                (Android.Manifest.Permission.BluetoothPrivileged, false),
                 (Android.Manifest.Permission.BluetoothScan, true),
                 (Android.Manifest.Permission.Camera, true),
                 (Android.Manifest.Permission.AccessNetworkState, true),
@@ -39,7 +40,7 @@ namespace JalbeVio.Wrapper.Droid.MyPermissions
                 (Android.Manifest.Permission.BluetoothAdmin, true),
                 (Android.Manifest.Permission.BluetoothAdvertise, true),
                 (Android.Manifest.Permission.BluetoothConnect, true),
-                (Android.Manifest.Permission.BluetoothPrivileged, true),
+                (Android.Manifest.Permission.BluetoothPrivileged, false),
                 (Android.Manifest.Permission.BluetoothScan, true),
             }.ToArray();
     }

@@ -1,6 +1,6 @@
 // Stand-in of the MivoDex BleCard SDK class (Java com.mivoDex.reader.devicecontrol.BleCard) behind the
 // CardEase Bluetooth LE reader: connected to the device of its address, it passes the card commands to the
-// card-reader stand-in there, as a T=0 reader (a command answered 6C xx is sent again with Le xx).
+// card-reader stand-in there and the card's answers back as they are (6C xx included).
 using System.Linq;
 using Android.Bluetooth;
 using Java.Interop;
@@ -41,7 +41,7 @@ namespace Stubs.Android.Vendors
         [JavaMember("transApdu.(I[B[I[B)I")]
         public int TransApdu(int sendLength, byte[] send, int[] receiveLength, byte[] receive)
         {
-            var response = _reader.TransmitT0(send.Take(sendLength).ToArray());
+            var response = _reader.Transmit(send.Take(sendLength).ToArray());
             if (response == null)
                 return -1;
             response.CopyTo(receive, 0);

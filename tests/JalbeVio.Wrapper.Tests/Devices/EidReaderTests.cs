@@ -82,10 +82,18 @@ namespace JalbeVio.Wrapper.Tests.Devices
             Environment.SetEnvironmentVariable(Inputs.Card, Inputs.MakeCard());
             global::JalbeVio.Wrapper.App.Config.EidReaderPreference = EidReaderPreference.Usb;
             var bridge = Inputs.FrontOffice().JavascriptInterfaces["mibeTroNative"];
+            Tests.App.FormsFixture.EnsureLogging();
+            var log = new NLog.Targets.MemoryTarget("eidReaderLog") { Layout = "${message}" };
+            NLog.LogManager.Configuration.AddRule(NLog.LogLevel.Info, NLog.LogLevel.Fatal, log);
+            NLog.LogManager.ReconfigExistingLoggers();
 
             Inputs.Call(bridge, "startReadEid");
             Assert.True(Inputs.WaitFor(() => (bool)Inputs.Call(bridge, "hasReadEid")));
             var json = (string)Inputs.Call(bridge, "getReadEid");
+            NLog.LogManager.Configuration.RemoveTarget(log.Name);
+            NLog.LogManager.ReconfigExistingLoggers();
+            // The reader's steps reach the log with their text.
+            Assert.Contains("JalbeVio: CCID : Trying to read identity", log.Logs);
 
             var eid = JObject.Parse(json);
             Assert.Equal(("80050112345", "Peeters", "Jan", "Kerkstraat", "12", "3000", "Leuven"),

@@ -18,12 +18,14 @@ namespace JalbeVio.Wrapper.Tests.Devices
         public const string Photo = "JALBEVIO_CAMERA_PHOTO";
 
         /// <summary>
-        /// A card folder with its identity (4031) and address (4033) files, TLV records as on the card.
+        /// A card folder with its identity (4031) and address (4033) files, TLV records as on the card; the
+        /// identity file is longer than a reader's chunk (250 or 256 bytes), its name across that line.
         /// </summary>
         public static string MakeCard()
         {
             var folder = Directory.CreateTempSubdirectory("jalbevio-card-").FullName;
-            File.WriteAllBytes(Path.Combine(folder, "4031"), Tlv((1, "592123456789"), (6, "80050112345"), (7, "Peeters"), (8, "Jan"), (9, "Karel"),
+            File.WriteAllBytes(Path.Combine(folder, "4031"), Tlv((1, "592123456789"), (2, new string('2', 120)), (5, new string('5', 100)),
+                (6, "80050112345"), (7, "Peeters"), (8, "Jan"), (9, "Karel"),
                 (11, "Leuven"), (12, "01 MEI 1980"), (13, "M")));
             File.WriteAllBytes(Path.Combine(folder, "4033"), Tlv((1, "Kerkstraat 12"), (2, "3000"), (3, "Leuven")));
             return folder;

@@ -71,6 +71,7 @@ namespace JalbeVio.Wrapper.Tests.Droid
                 webView.LoadUrl(scan);
                 Assert.Single(started);
                 Assert.Contains(Resources.MobileResources.label_no_application_that_can_handle_the_request, toasts);
+                Assert.NotEqual(scan, webView.Url);
             }
             finally
             {

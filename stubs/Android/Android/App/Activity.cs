@@ -84,15 +84,19 @@ namespace Android.App
 
         public Intent Intent { get; private set; }
 
+        private PendingIntentFlags Flags { get; set; }
+
         public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) =>
-            new PendingIntent { Context = context, Intent = intent };
+            new PendingIntent { Context = context, Intent = intent, Flags = flags };
 
         /// <summary>
-        /// Sends the intent as a broadcast with the extras the sender adds.
+        /// Sends the intent as a broadcast with the extras the sender adds; an immutable one goes as it
+        /// was made, without them.
         /// </summary>
         public void Send(Action<Intent> fill)
         {
-            fill(Intent);
+            if (!Flags.HasFlag(PendingIntentFlags.Immutable))
+                fill(Intent);
             Context.SendBroadcast(Intent);
         }
     }
@@ -100,6 +104,7 @@ namespace Android.App
     [Flags]
     public enum PendingIntentFlags
     {
+        Mutable = 33554432,
         Immutable = 67108864
     }
 

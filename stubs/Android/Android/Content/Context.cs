@@ -51,7 +51,7 @@ namespace Android.Content
             return null;
         }
 
-        public Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter, ActivityFlags flags) => RegisterReceiver(receiver, filter);
+        public Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter, ReceiverFlags flags) => RegisterReceiver(receiver, filter);
 
         public void SendBroadcast(Intent intent)
         {
@@ -85,9 +85,9 @@ namespace Android.Content
     }
 
     [Flags]
-    public enum ActivityFlags
+    public enum ReceiverFlags
     {
-        GrantWriteUriPermission = 2
+        NotExported = 4
     }
 
     public enum IntentUriType
@@ -133,6 +133,12 @@ namespace Android.Content
         {
             var package = Regex.Match(uri, ";package=([^;]+)");
             return new Intent { Data = uri, Package = package.Success ? package.Groups[1].Value : null };
+        }
+
+        public Intent SetPackage(string packageName)
+        {
+            Package = packageName;
+            return this;
         }
 
         public Intent AddCategory(string category)

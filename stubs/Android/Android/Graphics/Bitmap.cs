@@ -54,6 +54,11 @@ namespace Android.Graphics
         public static Bitmap CreateScaledBitmap(Bitmap source, int dstWidth, int dstHeight, bool filter) =>
             new Bitmap(source.Native.Resize(new SKImageInfo(dstWidth, dstHeight), filter ? new SKSamplingOptions(SKFilterMode.Linear) : SKSamplingOptions.Default));
 
+        /// <summary>
+        /// Frees the pixels.
+        /// </summary>
+        public void Recycle() => Native.Dispose();
+
         public bool Compress(CompressFormat format, int quality, Stream stream)
         {
             using (var image = SKImage.FromBitmap(Native))
