@@ -211,9 +211,11 @@ namespace JalbeVio.Wrapper.HttpClients.Services
                     };
                     chunks.Add(newChunk);
 
-                    // All reads are queued on the same stream before any is awaited; the chunk
-                    // bytes rely on these reads completing in order and filling their buffers.
-                    tasks.Add(stream.ReadAsync(newChunk.FileBytes, 0, currentChunkSize));
+                    // Each read ends before the next starts, and is repeated until the chunk is
+                    // full (or the file ends).
+                    int read = 0, count;
+                    while (read < currentChunkSize && (count = await stream.ReadAsync(newChunk.FileBytes, read, currentChunkSize - read)) > 0)
+                        read += count;
                     counter++;
                     // Subtracting the full chunk size can drive destPos negative after the last
                     // chunk, which ends the loop.

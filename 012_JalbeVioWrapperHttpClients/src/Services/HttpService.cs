@@ -37,8 +37,8 @@ namespace JalbeVio.Wrapper.HttpClients.Services
 
             try
             {
-                // .Result blocks the calling thread until the GET completes.
-                return await this.ReadResponseMessage<T>(HttpClient.GetAsync(builder.Uri).Result);
+                var response = await HttpClient.GetAsync(builder.Uri);
+                return await this.ReadResponseMessage<T>(response);
             }
             catch (Exception)
             {
