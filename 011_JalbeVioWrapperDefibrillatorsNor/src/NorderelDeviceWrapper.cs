@@ -224,9 +224,9 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                 {
                     try
                     {
-                        // The leading quote is part of the prefix matched against paired device
-                        // names; the second argument is the service UUID the client connects to.
-                        this.DeviceStream = this.BluetoothHelper.TryGetStream("\"Norderel T7", "12d60001-5e68-479b-bcb8-ff882f9f70b6");
+                        // The prefix is matched against paired device names; the second argument is
+                        // the service UUID the client connects to.
+                        this.DeviceStream = this.BluetoothHelper.TryGetStream("Norderel T7", "12d60001-5e68-479b-bcb8-ff882f9f70b6");
                         await this.ConnectAsync(this.DeviceStream);
                     }
                     catch (Exception e)

@@ -87,7 +87,7 @@ namespace Norderel.SDK.Defigard.Touch7
 
             var message = new Protocol.GetRestingEcgMessage(ecgInfo.InterventionId, ecgInfo.RecordingTime, format);
             await SendMessageAsync(message);
-            var writer = new Protocol.DataWriter();
+            using var writer = new Protocol.DataWriter();
             Protocol.GetRestingEcgMessage responseMessage = null;
             var i = 1;
             // The loop runs until a chunk flagged as last arrives, and each wait covers one chunk.
@@ -311,7 +311,7 @@ namespace Norderel.SDK.Defigard.Touch7
         public event EventHandler<PushEventEventArgs> PushEvent;
 
         public const string TOUCH7_SERVICE_UUID = "12d60001-5e68-479b-bcb8-ff882f9f70b6";
-        public const string TOUCH7_DEVICE_NAME_PREFIX = "\"Norderel T7";
+        public const string TOUCH7_DEVICE_NAME_PREFIX = "Norderel T7";
 
         /// <summary>
         /// This table is static and shared by every device instance, and reloading it affects event

@@ -42,7 +42,7 @@ namespace JalbeVio.Wrapper.Tests.Defibrillators
 
         private static void Pair(string address)
         {
-            Environment.SetEnvironmentVariable(PairedDevices, address == null ? null : $"\"Norderel T7 104233={address}");
+            Environment.SetEnvironmentVariable(PairedDevices, address == null ? null : $"Norderel T7 104233={address}");
         }
 
         private static IDefibrillator Get(DefibrillatorPreference preference)

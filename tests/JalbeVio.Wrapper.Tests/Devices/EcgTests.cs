@@ -26,7 +26,7 @@ namespace JalbeVio.Wrapper.Tests.Devices
         {
             // The driver unpacks its event definitions there, as on the tablet.
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
-            Environment.SetEnvironmentVariable(PairedDevices, $"\"Norderel T7 104233=127.0.0.1:{_server.Port}");
+            Environment.SetEnvironmentVariable(PairedDevices, $"Norderel T7 104233=127.0.0.1:{_server.Port}");
             global::JalbeVio.Wrapper.App.Config.DefibrillatorPreference = DefibrillatorPreference.Norderel;
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Threading;
 using System.Threading.Tasks;
 using Norderel.SDK.Defigard.Touch7;
 using Stubs.Touch7;
@@ -36,6 +37,52 @@ namespace JalbeVio.Wrapper.Tests.Touch7
             await _device.Disconnect();
             _client.Dispose();
             _server.Dispose();
+        }
+
+        /// <summary>
+        /// A link that never greets and fails every read (a dropped connection), counting the reads.
+        /// </summary>
+        private sealed class DeadLink : Stream
+        {
+            public int Reads;
+
+            public override int Read(byte[] buffer, int offset, int count)
+            {
+                Interlocked.Increment(ref Reads);
+                throw new IOException("The link is down");
+            }
+
+            public override bool CanRead => true;
+            public override bool CanSeek => false;
+            public override bool CanWrite => true;
+            public override long Length => throw new NotSupportedException();
+            public override long Position { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+            public override void Flush() { }
+            public override long Seek(long offset, SeekOrigin origin) => throw new NotSupportedException();
+            public override void SetLength(long value) => throw new NotSupportedException();
+            public override void Write(byte[] buffer, int offset, int count) { }
+        }
+
+        /// <summary>
+        /// A failing link is polled at the pace of an idle one; connecting again before any Hello
+        /// came, then disconnecting, leaves no reader behind.
+        /// </summary>
+        [Fact]
+        public async Task ConnectAgainBeforeHelloThenDisconnect_StopsReadingFailingLinks()
+        {
+            var first = new DeadLink();
+            var second = new DeadLink();
+            var device = new Touch7Device();
+
+            await device.Connect(first);
+            await Task.Delay(200);
+            Assert.InRange(Volatile.Read(ref first.Reads), 1, 100);
+            await device.Connect(second);
+            await device.Disconnect();
+            var reads = Volatile.Read(ref second.Reads);
+            await Task.Delay(200);
+
+            Assert.Equal(reads, Volatile.Read(ref second.Reads));
         }
 
         [Fact]

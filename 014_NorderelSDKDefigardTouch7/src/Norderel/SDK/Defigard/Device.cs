@@ -45,12 +45,12 @@ namespace Norderel.SDK.Defigard
         }
 
         /// <summary>
-        /// Calling this while connected first tears down the earlier session. IsConnected stays
-        /// false until the device sends Hello.
+        /// Calling this while connected, or still waiting for Hello, first tears down the earlier
+        /// session. IsConnected stays false until the device sends Hello.
         /// </summary>
         public async Task Connect(Stream btStream)
         {
-            if (IsConnected)
+            if (IsConnected || pollStreamTask != null)
             {
                 await Disconnect();
             }
@@ -153,7 +153,7 @@ namespace Norderel.SDK.Defigard
         /// The queue is strictly FIFO: when the head message is neither dispatched nor taken by
         /// WaitForMessage, every message behind it waits too.
         /// </summary>
-        private async void DispatchMessages(CancellationToken token)
+        private async Task DispatchMessages(CancellationToken token)
         {
             while (true)
             {
@@ -366,9 +366,10 @@ namespace Norderel.SDK.Defigard
                 }
                 catch (Exception e)
                 {
-                    // Other errors, such as read timeouts, are logged and the loop keeps going;
-                    // only cancellation or abort ends it.
+                    // Other errors, such as read timeouts, are logged and the loop keeps going
+                    // after the same pause as an empty poll; only cancellation or abort ends it.
                     Logger.Error("Exception in Device PollStreamThreadWorker " + e.Message);
+                    Thread.Sleep(STREAM_READ_TIMEOUT);
                 }
             }
         }
