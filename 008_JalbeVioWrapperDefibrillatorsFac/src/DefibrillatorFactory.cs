@@ -2,6 +2,7 @@ using System;
 using JalbeVio.Wrapper.Defibrillators.Norderel;
 using JalbeVio.Wrapper.Defibrillators.None;
 using JalbeVio.Wrapper.Defibrillators.Mocks;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using JalbeVio.Wrapper.Logging.NLog.Utils;
 using System.Reflection;
@@ -23,10 +24,10 @@ namespace JalbeVio.Wrapper.Defibrillators.Factories
         private static object _lockObject = new object();
         /// <summary>
         /// Entries are only ever added, never removed, so a device lives for the life of the
-        /// process.
+        /// process. Concurrent, as it is read outside the lock while another thread adds.
         /// </summary>
-        private static Dictionary<DefibrillatorPreference, IDefibrillator> _defibrillators =
-                new Dictionary<DefibrillatorPreference, IDefibrillator>();
+        private static IDictionary<DefibrillatorPreference, IDefibrillator> _defibrillators =
+                new ConcurrentDictionary<DefibrillatorPreference, IDefibrillator>();
 
         public DefibrillatorFactory(IBluetoothHelper bluetoothHelper, IPdfGenerator pdfGenerator)
         {
