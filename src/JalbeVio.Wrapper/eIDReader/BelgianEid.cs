@@ -157,34 +157,34 @@ namespace JalbeVio.Wrapper.eIDReader
         /// Reads tag-length-value records. The length continues while the high bit is set, seven
         /// bits at a time; bytes 0x81 0x05 give (1&lt;&lt;7)+5 = 133.
         /// </summary>
-        private void ReadBytes(byte[] identityBytes, Action<byte, byte[]> process)
+        private void ReadBytes(byte[] bytes, Action<byte, byte[]> process)
         {
             int position = 0;
 
             // Stops when fewer than two bytes remain, so a trailing lone tag byte is ignored.
-            while (position < identityBytes.Length - 1)
+            while (position < bytes.Length - 1)
             {
-                byte tag = identityBytes[position];
+                byte tag = bytes[position];
 
                 position++;
 
-                byte b = identityBytes[position];
+                byte lengthByte = bytes[position];
 
-                int length = b & 0x7F;
+                int length = lengthByte & 0x7F;
 
-                while ((b & 0x80) == 0x80)
+                while ((lengthByte & 0x80) == 0x80)
                 {
                     position++;
 
-                    if (position >= identityBytes.Length)
-                        throw new ArgumentException("Length field exceeds the available data.", nameof(identityBytes));
+                    if (position >= bytes.Length)
+                        throw new ArgumentException("Length field exceeds the available data.", nameof(bytes));
 
-                    b = identityBytes[position];
+                    lengthByte = bytes[position];
 
-                    length = (length << 7) + (b & 0x7F);
+                    length = (length << 7) + (lengthByte & 0x7F);
 
-                    if (length > identityBytes.Length)
-                        throw new ArgumentException("Length exceeds the available data.", nameof(identityBytes));
+                    if (length > bytes.Length)
+                        throw new ArgumentException("Length exceeds the available data.", nameof(bytes));
                 }
                 position++;
 
@@ -196,12 +196,12 @@ namespace JalbeVio.Wrapper.eIDReader
                 else
                 {
                     // Rejects a value that would run past the end of the buffer.
-                    if (length > identityBytes.Length - position)
-                        throw new ArgumentException("Length exceeds the available data.", nameof(identityBytes));
+                    if (length > bytes.Length - position)
+                        throw new ArgumentException("Length exceeds the available data.", nameof(bytes));
 
                     byte[] value = new byte[length];
 
-                    Array.Copy(identityBytes, position, value, 0, length);
+                    Array.Copy(bytes, position, value, 0, length);
 
                     process(tag, value);
 
