@@ -113,11 +113,11 @@ namespace JalbeVio.Wrapper.eIDReader
                 var offset = 0;
                 // Le starts at 0, which asks for the maximum of 256 bytes. A 6C xx reply then
                 // gives the exact length to repeat the same offset with.
-                byte extra = 0;
+                byte expectedLength = 0;
                 // Read the data in chunks
                 while (true)
                 {
-                    var apdu = CreateReadBinaryApdu(offset, extra);
+                    var apdu = CreateReadBinaryApdu(offset, expectedLength);
                     var result = SendApdu(0x6F, apdu, ValidateData);
                     if (result == null || result.Length < 2)
                         return null;
@@ -128,7 +128,7 @@ namespace JalbeVio.Wrapper.eIDReader
                     if (sw1 == 0x6C)
                     {
                         // Correct expected length 
-                        extra = sw2;
+                        expectedLength = sw2;
                         // The offset is not advanced, so the same chunk is requested again with
                         // the corrected Le.
                         continue;
