@@ -81,8 +81,7 @@ namespace JalbeVio.Wrapper.eIDReader
         /// </summary>
         private byte[] ReadFileBinary(byte[] fileIdentifier)
         {
-            var success = SelectFile(fileIdentifier);
-            if (!success)
+            if (!SelectFile(fileIdentifier))
                 return null;
 
             return ReadBinary();
