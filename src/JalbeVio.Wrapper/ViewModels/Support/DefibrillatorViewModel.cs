@@ -119,15 +119,15 @@ namespace JalbeVio.Wrapper.ViewModels.Support
                 var result = _defibrilatorBridge.GetDefibrillatorData(DefibrillatorMeasurementMoment.Latest);
                 if (!string.IsNullOrEmpty(result))
                 {
-                    var r = result.FromJsonString<DefibrillatorResult<DefibrillatorData>>();
-                    if (r.Success)
+                    var defibrillatorResult = result.FromJsonString<DefibrillatorResult<DefibrillatorData>>();
+                    if (defibrillatorResult.Success)
                     {
-                        DefibrillatorData = r.Data;
+                        DefibrillatorData = defibrillatorResult.Data;
                         ExecutionStatus = "Succes";
                     }
                     else
                     {
-                        ExecutionStatus = "Command failed (" + r.FailureReason + ")";
+                        ExecutionStatus = "Command failed (" + defibrillatorResult.FailureReason + ")";
                     }
                 }
                 else
@@ -159,17 +159,17 @@ namespace JalbeVio.Wrapper.ViewModels.Support
                 var result = _defibrilatorBridge.GetSummary("ABC");
                 if (!string.IsNullOrEmpty(result))
                 {
-                    var r = result.FromJsonString<DefibrillatorResult<byte[]>>();
-                    if (r.Success)
+                    var defibrillatorResult = result.FromJsonString<DefibrillatorResult<byte[]>>();
+                    if (defibrillatorResult.Success)
                     {
                         // The summary bytes are shown as spaced hex, e.g. 0x0A,0xFF becomes "0A
                         // FF".
-                        Summary = BitConverter.ToString(r.Data).Replace("-", " ");
+                        Summary = BitConverter.ToString(defibrillatorResult.Data).Replace("-", " ");
                         ExecutionStatus = "Succes";
                     }
                     else
                     {
-                        ExecutionStatus = "Command failed (" + r.FailureReason + ")";
+                        ExecutionStatus = "Command failed (" + defibrillatorResult.FailureReason + ")";
                     }
                 }
                 else
@@ -202,15 +202,15 @@ namespace JalbeVio.Wrapper.ViewModels.Support
                 {
                     // The reply is wrapped in a result object; only Success decides whether Data
                     // is shown or FailureReason.
-                    var r = result.FromJsonString<DefibrillatorResult<DateTime>>();
-                    if (r.Success)
+                    var defibrillatorResult = result.FromJsonString<DefibrillatorResult<DateTime>>();
+                    if (defibrillatorResult.Success)
                     {
-                        DateTime = r.Data;
+                        DateTime = defibrillatorResult.Data;
                         ExecutionStatus = "Succes";
                     }
                     else
                     {
-                        ExecutionStatus = "Command failed (" + r.FailureReason + ")";
+                        ExecutionStatus = "Command failed (" + defibrillatorResult.FailureReason + ")";
                     }
                 }
                 else
