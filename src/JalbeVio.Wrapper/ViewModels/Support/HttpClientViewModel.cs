@@ -110,7 +110,7 @@ namespace JalbeVio.Wrapper.ViewModels.Support
                 IsBusy = true;
                 ExecutionStatus = "Executing...";
 
-                var defibrillatorSummary = new DefibrillatorSummaryService(_pdfGeneratorConfig);
+                var summaryService = new DefibrillatorSummaryService(_pdfGeneratorConfig);
                 // A fixed response id, type and timestamps are used to test the summary call.
                 var responseId = "20211250666";
                 var type = "ABC";
@@ -123,7 +123,7 @@ namespace JalbeVio.Wrapper.ViewModels.Support
                     new SummaryRecord(responseId, type, dateTime.AddMinutes(1))
                 };
 
-                var result = await defibrillatorSummary.GetSummary(App.Config.DeviceId, logs);
+                var result = await summaryService.GetSummary(App.Config.DeviceId, logs);
                 if (result == null)
                 {
                     DefibrillatorSummary = null;
