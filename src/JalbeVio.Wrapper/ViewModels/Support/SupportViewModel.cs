@@ -153,9 +153,7 @@ namespace JalbeVio.Wrapper.ViewModels.Support
                 var httpService = new IdentityHttpService(IdentityCredentials);
                 IdentityCredentials = CreateCredentials();
 
-                var userIdentity = await httpService.GetNewToken();
-
-                Token = userIdentity;
+                Token = await httpService.GetNewToken();
                 // Stored even when it holds an error, which overwrites any earlier valid token in
                 // App.Config.
                 App.Config.Token = Token;
