@@ -31,12 +31,11 @@ namespace JalbeVio.Wrapper.Pages
 
             MasterBehavior = MasterBehavior.SplitOnPortrait;
 
-            var masterPage = new ContentPage
+            Master = new ContentPage
             {
                 Title = $"Ambulance Reports Version {appVersion}",
                 Content = CreateSideMenu(appVersion, buildNumber)
             };
-            Master = masterPage;
 
             // The side menu is rebuilt each time the master opens or closes, which also replaces
             // the two button fields with new instances.
@@ -204,8 +203,7 @@ namespace JalbeVio.Wrapper.Pages
             // every other case goes through the login page first.
             if (string.IsNullOrWhiteSpace(App.Config.Username) && App.Config.PasswordHash != null)
             {
-                var settingsViewModel = new SettingsViewModel();
-                Detail = new SettingsPage(settingsViewModel);
+                Detail = new SettingsPage(new SettingsViewModel());
             }
             else
             {
@@ -220,8 +218,7 @@ namespace JalbeVio.Wrapper.Pages
 
         private void RefreshSettingsPage()
         {
-            var vm = new SettingsViewModel();
-            Detail = new SettingsPage(vm);
+            Detail = new SettingsPage(new SettingsViewModel());
         }
 
         private string GetAmbuWebVersion()
