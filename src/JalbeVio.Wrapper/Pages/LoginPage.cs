@@ -46,7 +46,7 @@ namespace JalbeVio.Wrapper.Pages
             };
 
 
-            var stackLayout = new StackLayout()
+            Content = new StackLayout()
             {
                 Padding = new Thickness(10,
                     HelperFunctions.DeviceOnPlatform(40, 20, 20), 10, 10),
@@ -70,8 +70,6 @@ namespace JalbeVio.Wrapper.Pages
                     loginButton
                 }
             };
-
-            Content = stackLayout;
         }
 
         private bool ValidateLogin()
