@@ -27,9 +27,9 @@ namespace JalbeVio.Wrapper.Defibrillators
         public string EventType => _record.EventType ?? "";
         public string EventLevel => _record.EventLevel ?? "";
 
-        public SummaryRecordFormatter(SummaryRecord r)
+        public SummaryRecordFormatter(SummaryRecord record)
         {
-            _record = r;
+            _record = record;
         }
     }
 }
