@@ -8,6 +8,6 @@ namespace JalbeVio.Wrapper.Defibrillators
         /// <summary>
         /// Returns a stream for a device matched by name prefix and UUID.
         /// </summary>
-        Stream TryGetStream(string deviceNamePrefix, string deviceNameUuid);
+        Stream TryGetStream(string deviceNamePrefix, string deviceUuid);
     }
 }
