@@ -35,8 +35,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Pdf
                 DeviceId = deviceId,
                 Data = data
             };
-            var result = await HttpPost<SummaryRecordModel, ValueModel<byte[]>>(body);
-            return result;
+            return await HttpPost<SummaryRecordModel, ValueModel<byte[]>>(body);
         }
     }
 }
