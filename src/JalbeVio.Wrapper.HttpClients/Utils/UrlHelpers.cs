@@ -27,20 +27,20 @@ namespace JalbeVio.Wrapper.HttpClients.Utils
 
             // Strings are IEnumerable too, so they are excluded here to keep them as single
             // values.
-            var defunctProperties = properties.Where(x => !(x.Value is string) && x.Value is IEnumerable).Select(x => x.Key).ToList();
-            foreach (var pn in defunctProperties)
+            var enumerablePropertyNames = properties.Where(x => !(x.Value is string) && x.Value is IEnumerable).Select(x => x.Key).ToList();
+            foreach (var propertyName in enumerablePropertyNames)
             {
-                var type = properties[pn].GetType();
+                var type = properties[propertyName].GetType();
                 // Generic collections give their first type argument, arrays their element type;
                 // anything else yields null and is left as is.
                 var elementType = type.IsGenericType ? type.GenericTypeArguments[0] : type.GetElementType();
 
                 if (elementType != null && (elementType.GetTypeInfo().IsPrimitive || elementType == typeof(string)))
                 {
-                    var items = properties[pn] as IEnumerable;
+                    var items = properties[propertyName] as IEnumerable;
                     // A list of 1, 2, 3 with the default separator becomes "1,2,3" before
                     // escaping.
-                    properties[pn] = string.Join(separator, items.Cast<object>());
+                    properties[propertyName] = string.Join(separator, items.Cast<object>());
                 }
             }
 
