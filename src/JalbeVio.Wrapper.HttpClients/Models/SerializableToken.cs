@@ -36,8 +36,7 @@ namespace JalbeVio.Wrapper.HttpClients.Models
             // to deserialize the expiration date correctly.
             var tokenCreatedDateTime = ExpirationDate.AddSeconds(-1 * response.ExpiresIn);
 
-            var token = new Token(response, tokenCreatedDateTime);
-            return token;
+            return new Token(response, tokenCreatedDateTime);
         }
     }
 }

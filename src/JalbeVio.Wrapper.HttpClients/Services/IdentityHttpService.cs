@@ -102,8 +102,7 @@ namespace JalbeVio.Wrapper.HttpClients.Services
             }
 
             // Local time is used as the issue time for computing ExpirationDate.
-            var currentDate = DateTime.Now;
-            return new Token(tokeResponse, currentDate);
+            return new Token(tokeResponse, DateTime.Now);
         }
 
         private async Task<TokenResponse> RequestNewToken(string tokenEndpoint)

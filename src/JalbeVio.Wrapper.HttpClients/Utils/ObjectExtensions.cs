@@ -17,8 +17,7 @@ namespace JalbeVio.Wrapper.HttpClients.Utils
         /// </summary>
         public static Stream ToJsonStream(this object obj)
         {
-            var jsonString = obj.ToJsonString();
-            return new MemoryStream(Encoding.Default.GetBytes(jsonString));
+            return new MemoryStream(Encoding.Default.GetBytes(obj.ToJsonString()));
         }
     }
 }
