@@ -1,6 +1,5 @@
 using NLog;
 using LogLevelValue = JalbeVio.Wrapper.Logging.Models.LogLevelValue;
-using JalbeVioLogLvl = JalbeVio.Wrapper.Logging.Models.LogLevelValue;
 
 namespace JalbeVio.Wrapper.Logging.NLog.Utils
 {
@@ -10,7 +9,7 @@ namespace JalbeVio.Wrapper.Logging.NLog.Utils
 		/// <summary>
 		/// Off and any value outside the known set both map to Off, which disables logging.
 		/// </summary>
-		public static global::NLog.LogLevel Map(JalbeVioLogLvl logLevelValue)
+		public static global::NLog.LogLevel Map(LogLevelValue logLevelValue)
 		{
 			switch (logLevelValue)
 			{
