@@ -19,13 +19,13 @@ namespace JalbeVio.Wrapper.Droid
             //get bitmap from file
             var bitmap = BitmapFactory.DecodeFile(fullImagePath);
             //get attribute orientation
-            var ei = new ExifInterface(fullImagePath);
+            var exifInterface = new ExifInterface(fullImagePath);
             // Orientation defaults to 1 when the tag is missing, so the image is then left
             // unrotated.
-            int rotationInDegrees = ei.GetAttributeInt(ExifInterface.TagOrientation, 1);
+            int orientation = exifInterface.GetAttributeInt(ExifInterface.TagOrientation, 1);
 
             //rotate upside-down pictures
-            if (rotationInDegrees == ExifInterface.OrientationRotate180)
+            if (orientation == ExifInterface.OrientationRotate180)
             {
                 var matrix = new Matrix();
                 matrix.PostRotate(180);
@@ -35,14 +35,14 @@ namespace JalbeVio.Wrapper.Droid
             }
 
             //resize picture
-            var remiageImageBitmap = Bitmap.CreateScaledBitmap(bitmap, (bitmap.Width / 2), (bitmap.Height / 2), false);
+            var resizedBitmap = Bitmap.CreateScaledBitmap(bitmap, (bitmap.Width / 2), (bitmap.Height / 2), false);
             bitmap.Recycle();
             string base64String = string.Empty;
 
             //3. Create a stream so that we con convert it in memory image into base64string. 
             using (MemoryStream ms = new MemoryStream())
             {
-                remiageImageBitmap.Compress(Bitmap.CompressFormat.Jpeg, 50, ms);
+                resizedBitmap.Compress(Bitmap.CompressFormat.Jpeg, 50, ms);
                 // The stream is rewound after Compress so the read starts at the first JPEG byte.
                 ms.Position = 0;
                 var stremLength = ms.Length;
@@ -50,7 +50,7 @@ namespace JalbeVio.Wrapper.Droid
                 await ms.ReadAsync(buffStream, 0, (int)stremLength);
                 base64String = Convert.ToBase64String(buffStream);
             }
-            remiageImageBitmap.Recycle();
+            resizedBitmap.Recycle();
             return base64String;
         }
     }
