@@ -57,10 +57,10 @@ namespace JalbeVio.Wrapper.Droid
                 intent.SetComponent(null);
                 intent.Selector = null;
 
-                var activity =
+                var packageManager =
                     CrossCurrentActivity.Current.Activity?.PackageManager;
 
-                if (activity is null || intent.ResolveActivity(activity) is null)
+                if (packageManager is null || intent.ResolveActivity(packageManager) is null)
                 {
                     Log.Warn($"Ambulance Reports", $"No activity found for intent {url}");
 
