@@ -89,17 +89,17 @@ namespace JalbeVio.Wrapper.Droid
                 try
                 {
                     tuple.Item2.ClaimInterface(tuple.Item3, true);
-                    var addressData = new BelgianEidUsbReader(tuple.Item3, tuple.Item2, logger).ReadEid();
+                    var belgianEid = new BelgianEidUsbReader(tuple.Item3, tuple.Item2, logger).ReadEid();
                     // An exception in ReadEid skips this release, but the connection is still
                     // closed in finally.
                     tuple.Item2.ReleaseInterface(tuple.Item3);
 
-                    if (addressData != null &&
-                        !string.IsNullOrWhiteSpace(addressData.NationalNumber))
+                    if (belgianEid != null &&
+                        !string.IsNullOrWhiteSpace(belgianEid.NationalNumber))
                     {
                         // The readers not tried are closed too.
                         cscIdInterfaces.ForEach(t => t.Item2.Close());
-                        return addressData;
+                        return belgianEid;
                     }
                 }
                 catch (Exception e)
