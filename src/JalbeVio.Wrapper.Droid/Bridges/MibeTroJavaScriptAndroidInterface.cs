@@ -158,22 +158,22 @@ namespace JalbeVio.Wrapper.Droid.Bridges
         private async Task<BelgianEid> ReadBelgianEidReaderWithCancel(IBelgianEidReaderWithCancel belgianEidReaderWithCancel)
         {
             BelgianEid belgianEid = null;
-            using var cancellationToken = new System.Threading.CancellationTokenSource(TimeSpan.FromSeconds(60));
+            using var cancellationTokenSource = new System.Threading.CancellationTokenSource(TimeSpan.FromSeconds(60));
             try
             {
-                EidDialog eidDialog = new EidDialog(cancellationToken);
+                EidDialog eidDialog = new EidDialog(cancellationTokenSource);
                 await PopupNavigation.Instance.PushAsync(eidDialog);
                         
                 var autoCloseTask = eidDialog.AutoCloseTask.ContinueWith(
                     t =>
                     {
-                        if (!cancellationToken.IsCancellationRequested)
+                        if (!cancellationTokenSource.IsCancellationRequested)
                         {
-                            cancellationToken.Cancel();
+                            cancellationTokenSource.Cancel();
                         }
                     });
                 var belgianEidTask = belgianEidReaderWithCancel
-                    .StartReadEid(cancellationToken.Token)
+                    .StartReadEid(cancellationTokenSource.Token)
                     .ContinueWith(
                         t =>
                         {
@@ -183,9 +183,9 @@ namespace JalbeVio.Wrapper.Droid.Bridges
                             {
                                 belgianEid = t.Result;
                             }
-                            if (!cancellationToken.IsCancellationRequested)
+                            if (!cancellationTokenSource.IsCancellationRequested)
                             {
-                                cancellationToken.Cancel();
+                                cancellationTokenSource.Cancel();
                             }
                         });
 
@@ -218,16 +218,13 @@ namespace JalbeVio.Wrapper.Droid.Bridges
                         belgianEid = await BelgianEidBluetoothReader.ReadBelgianEid(_context, Logger);
                         break;
                     case EidReaderPreference.BluetoothLe:
-                        var belgianEidLeBluetoothReader = new BelgianEidLeBluetoothReader(_context);
-                        belgianEid = await ReadBelgianEidReaderWithCancel(belgianEidLeBluetoothReader);
+                        belgianEid = await ReadBelgianEidReaderWithCancel(new BelgianEidLeBluetoothReader(_context));
                         break;
                     case EidReaderPreference.Melledor:
-                        var belgianEidLeBluetoothReaderNew= new BelgianEidLeBluetoothReaderNew();
-                        belgianEid = await ReadBelgianEidReaderWithCancel(belgianEidLeBluetoothReaderNew);
+                        belgianEid = await ReadBelgianEidReaderWithCancel(new BelgianEidLeBluetoothReaderNew());
                         break;
                     case EidReaderPreference.Toughpad:
-                        var belgianEidToughpadReader = new BelgianEidToughpadReader();
-                        belgianEid = await ReadBelgianEidReaderWithCancel(belgianEidToughpadReader);
+                        belgianEid = await ReadBelgianEidReaderWithCancel(new BelgianEidToughpadReader());
                         break;
                     default:
                         belgianEid = await BelgianEidUsbReader.ReadBelgianEid(_context, Logger);
