@@ -18,16 +18,16 @@ namespace JalbeVio.Wrapper.Droid.Services
                 return;
             }
 
-            var cx = CrossCurrentActivity.Current.Activity
+            var context = CrossCurrentActivity.Current.Activity
                 ?.ApplicationContext;
-            if (cx == null)
+            if (context == null)
             {
                 return;
             }
 
             CrossCurrentActivity.Current.Activity.RunOnUiThread(() =>
             {
-                var toast = Toast.MakeText(cx,message, ToastLength.Long)!;
+                var toast = Toast.MakeText(context,message, ToastLength.Long)!;
 
                 toast.Show();
 
