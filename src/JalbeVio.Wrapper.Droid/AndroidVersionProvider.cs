@@ -15,13 +15,13 @@ namespace JalbeVio.Wrapper.Droid
         {
             // Only the part before '#' is parsed; Version throws when that part is not a valid
             // version string.
-            var version = GetVersionName().ToString().Split('#')[0];
+            var version = GetVersionName().Split('#')[0];
             return new Version(version);
         }
 
         public string GetBuildNumber()
         {
-            var versionInformation = GetVersionName().ToString().Split('#');
+            var versionInformation = GetVersionName().Split('#');
             // Without a '#' there is no build number, so an empty string is returned.
             if (versionInformation.Length > 1)
             {
