@@ -43,7 +43,7 @@ namespace JalbeVio.Wrapper.Droid
                     // Waits until an insert event fires or the library already reports a card
                     // present, so a card inserted before the listener was registered is still
                     // found.
-                    while (!myCardEventListener.IsConnected && !cancellationToken.IsCancellationRequested && (mLib.CardStatus != CardStatus.CardPresent))
+                    while (!myCardEventListener.IsCardInserted && !cancellationToken.IsCancellationRequested && (mLib.CardStatus != CardStatus.CardPresent))
                     {
                         Thread.Sleep(250);
                     }
@@ -98,10 +98,7 @@ namespace JalbeVio.Wrapper.Droid
                 });
                 if (rc != ReturnCode.Ok)
                     return null;
-                var identity = mLib.Identity;
-                var address = mLib.Address;
-
-                eID = Map(identity, address);
+                eID = Map(mLib.Identity, mLib.Address);
             }
             catch (Exception e)
             {
@@ -168,11 +165,11 @@ namespace JalbeVio.Wrapper.Droid
 
         private class CardEventListener : Java.Lang.Object, ZsEidLib.IOnCardEventListener
         {
-            public bool IsConnected { get; private set; }
+            public bool IsCardInserted { get; private set; }
 
-            public void OnCardInserted() => IsConnected = true;
+            public void OnCardInserted() => IsCardInserted = true;
 
-            public void OnCardRemoved() => IsConnected = false;
+            public void OnCardRemoved() => IsCardInserted = false;
         }
     }
 }
