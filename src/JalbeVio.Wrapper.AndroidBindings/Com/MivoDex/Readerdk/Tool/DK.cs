@@ -13,99 +13,99 @@ namespace Com.MivoDex.Readerdk.Tool {
 
 		/// <java-name>BUFFER_NOT_ENOUGH</java-name>
 		[global::Android.Runtime.RegisterAttribute ("BUFFER_NOT_ENOUGH")]
-		public const int BufferNotEnough = (int) 61442;
+		public const int BufferNotEnough = 61442;
 
 		/// <java-name>CARD_ABSENT</java-name>
 		[global::Android.Runtime.RegisterAttribute ("CARD_ABSENT")]
-		public const int CardAbsent = (int) 3;
+		public const int CardAbsent = 3;
 
 		/// <java-name>CARD_PRESENT</java-name>
 		[global::Android.Runtime.RegisterAttribute ("CARD_PRESENT")]
-		public const int CardPresent = (int) 1;
+		public const int CardPresent = 1;
 
 		/// <java-name>CARD_STATUS</java-name>
 		[global::Android.Runtime.RegisterAttribute ("CARD_STATUS")]
-		public const int CardStatus = (int) 57345;
+		public const int CardStatus = 57345;
 
 		/// <java-name>CARD_TIMEOUT</java-name>
 		[global::Android.Runtime.RegisterAttribute ("CARD_TIMEOUT")]
-		public const int CardTimeout = (int) 61445;
+		public const int CardTimeout = 61445;
 
 		/// <java-name>CARD_UNKNOWN</java-name>
 		[global::Android.Runtime.RegisterAttribute ("CARD_UNKNOWN")]
-		public const int CardUnknown = (int) 2;
+		public const int CardUnknown = 2;
 
 		/// <java-name>ERROR_CMDLENGTH</java-name>
 		[global::Android.Runtime.RegisterAttribute ("ERROR_CMDLENGTH")]
-		public const int ErrorCmdlength = (int) 27777;
+		public const int ErrorCmdlength = 27777;
 
 		/// <java-name>ERROR_LENGTH</java-name>
 		[global::Android.Runtime.RegisterAttribute ("ERROR_LENGTH")]
-		public const int ErrorLength = (int) 27776;
+		public const int ErrorLength = 27776;
 
 		/// <java-name>ERROR_RECEIVE_LRC</java-name>
 		[global::Android.Runtime.RegisterAttribute ("ERROR_RECEIVE_LRC")]
-		public const int ErrorReceiveLrc = (int) 240;
+		public const int ErrorReceiveLrc = 240;
 
 		/// <java-name>ERROR_SEED</java-name>
 		[global::Android.Runtime.RegisterAttribute ("ERROR_SEED")]
-		public const int ErrorSeed = (int) 27786;
+		public const int ErrorSeed = 27786;
 
 		/// <java-name>FLASH_ERROR_ERASE</java-name>
 		[global::Android.Runtime.RegisterAttribute ("FLASH_ERROR_ERASE")]
-		public const int FlashErrorErase = (int) 27783;
+		public const int FlashErrorErase = 27783;
 
 		/// <java-name>FLASH_ERROR_READ</java-name>
 		[global::Android.Runtime.RegisterAttribute ("FLASH_ERROR_READ")]
-		public const int FlashErrorRead = (int) 27784;
+		public const int FlashErrorRead = 27784;
 
 		/// <java-name>FLASH_ERROR_WRITE</java-name>
 		[global::Android.Runtime.RegisterAttribute ("FLASH_ERROR_WRITE")]
-		public const int FlashErrorWrite = (int) 27785;
+		public const int FlashErrorWrite = 27785;
 
 		/// <java-name>IFD_COMMUNICATION_ERROR</java-name>
 		[global::Android.Runtime.RegisterAttribute ("IFD_COMMUNICATION_ERROR")]
-		public const int IfdCommunicationError = (int) 612;
+		public const int IfdCommunicationError = 612;
 
 		/// <java-name>IFD_NOT_SUPPORTED</java-name>
 		[global::Android.Runtime.RegisterAttribute ("IFD_NOT_SUPPORTED")]
-		public const int IfdNotSupported = (int) 614;
+		public const int IfdNotSupported = 614;
 
 		/// <java-name>NOMROEDATA</java-name>
 		[global::Android.Runtime.RegisterAttribute ("NOMROEDATA")]
-		public const int Nomroedata = (int) 61443;
+		public const int Nomroedata = 61443;
 
 		/// <java-name>PROTO_NOT_SUPPORT</java-name>
 		[global::Android.Runtime.RegisterAttribute ("PROTO_NOT_SUPPORT")]
-		public const int ProtoNotSupport = (int) -1;
+		public const int ProtoNotSupport = -1;
 
 		/// <java-name>READER_NOT_SUPPORT</java-name>
 		[global::Android.Runtime.RegisterAttribute ("READER_NOT_SUPPORT")]
-		public const int ReaderNotSupport = (int) 57347;
+		public const int ReaderNotSupport = 57347;
 
 		/// <java-name>RETURN_ERROR</java-name>
 		[global::Android.Runtime.RegisterAttribute ("RETURN_ERROR")]
-		public const int ReturnError = (int) 65281;
+		public const int ReturnError = 65281;
 
 		/// <java-name>RETURN_SUCCESS</java-name>
 		[global::Android.Runtime.RegisterAttribute ("RETURN_SUCCESS")]
-		public const int ReturnSuccess = (int) 0;
+		public const int ReturnSuccess = 0;
 
 		/// <java-name>TIMEOUT</java-name>
 		[global::Android.Runtime.RegisterAttribute ("TIMEOUT")]
-		public const int Timeout = (int) 61444;
+		public const int Timeout = 61444;
 
 		/// <java-name>TRANS_RETURN_ERROR</java-name>
 		[global::Android.Runtime.RegisterAttribute ("TRANS_RETURN_ERROR")]
-		public const int TransReturnError = (int) 61441;
+		public const int TransReturnError = 61441;
 
 		/// <java-name>UID_EXIST</java-name>
 		[global::Android.Runtime.RegisterAttribute ("UID_EXIST")]
-		public const int UidExist = (int) 27778;
+		public const int UidExist = 27778;
 
 		/// <java-name>UID_GEN_ERROR</java-name>
 		[global::Android.Runtime.RegisterAttribute ("UID_GEN_ERROR")]
-		public const int UidGenError = (int) 27779;
+		public const int UidGenError = 27779;
 		internal static new IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
