@@ -143,7 +143,7 @@ namespace BE.Bridavan.Zseidlib {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null context reaches Java as a null reference. What the Java constructor then
 				// does is decided there, not here.
-				__args [0] = new JniArgumentValue (ctx == null ? IntPtr.Zero : ((global::Java.Lang.Object) ctx).Handle);
+				__args [0] = new JniArgumentValue (ctx == null ? IntPtr.Zero : ctx.Handle);
 				// GetType() is passed so a managed subclass is built from its own Java class, not
 				// this one. The instance is allocated here, but its constructor has not run yet.
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;)V", GetType (), __args);
@@ -451,7 +451,7 @@ namespace BE.Bridavan.Zseidlib {
 			var native_hashData = JNIEnv.NewArray (hashData);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (hashAlgo == null ? IntPtr.Zero : ((global::Java.Lang.Object) hashAlgo).Handle);
+				__args [0] = new JniArgumentValue (hashAlgo == null ? IntPtr.Zero : hashAlgo.Handle);
 				__args [1] = new JniArgumentValue (native_hashData);
 				const string __id = "getSignature.(Lbe/bridavan/zseidlib/beid/HashAlgo;[B)[B";
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
@@ -851,7 +851,7 @@ namespace BE.Bridavan.Zseidlib {
 				__args [0] = new JniArgumentValue (native_pin);
 				// A null keyType reaches Java as a null reference. Any rejection of it happens on
 				// the Java side.
-				__args [1] = new JniArgumentValue (keyType == null ? IntPtr.Zero : ((global::Java.Lang.Object) keyType).Handle);
+				__args [1] = new JniArgumentValue (keyType == null ? IntPtr.Zero : keyType.Handle);
 				const string __id = "verifyPin.(Ljava/lang/String;Lbe/bridavan/zseidlib/beid/KeyType;)Lbe/bridavan/zseidlib/domain/ReturnCode;";
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::BE.Bridavan.Zseidlib.Domain.ReturnCode> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -1010,7 +1010,7 @@ namespace BE.Bridavan.Zseidlib {
 					id_onCardInserted = JNIEnv.GetMethodID (class_ref, "onCardInserted", "()V");
 				// onCardInserted has no arguments and no result, so no JNI references need
 				// managing here.
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onCardInserted);
+				JNIEnv.CallVoidMethod (Handle, id_onCardInserted);
 			}
 
 			static Delegate cb_onCardRemoved;
@@ -1034,7 +1034,7 @@ namespace BE.Bridavan.Zseidlib {
 			{
 				if (id_onCardRemoved == IntPtr.Zero)
 					id_onCardRemoved = JNIEnv.GetMethodID (class_ref, "onCardRemoved", "()V");
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onCardRemoved);
+				JNIEnv.CallVoidMethod (Handle, id_onCardRemoved);
 			}
 
 		}
@@ -1057,7 +1057,7 @@ namespace BE.Bridavan.Zseidlib {
 					JniHandleOwnership.TransferLocalRef)
 			{
 				// The Java constructor runs only after the handle is owned by this wrapper.
-				JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+				JNIEnv.FinishCreateInstance (Handle, "()V");
 				this.sender = sender;
 			}
 
@@ -1235,7 +1235,7 @@ namespace BE.Bridavan.Zseidlib {
 				IntPtr native_p0 = JNIEnv.NewString (p0);
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_onReaderConnected_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod  (Handle, id_onReaderConnected_Ljava_lang_String_, __args);
 				// Frees the string's local reference once the Java method has returned.
 				JNIEnv.DeleteLocalRef (native_p0);
 			}
@@ -1269,7 +1269,7 @@ namespace BE.Bridavan.Zseidlib {
 				__args [0] = new JValue (native_p0);
 				// The JValue argument buffer lives on the stack only for this call. The Java
 				// string it points to is freed just below.
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_onReaderDisconnected_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod  (Handle, id_onReaderDisconnected_Ljava_lang_String_, __args);
 				JNIEnv.DeleteLocalRef (native_p0);
 			}
 
@@ -1288,7 +1288,7 @@ namespace BE.Bridavan.Zseidlib {
 					JNIEnv.StartCreateInstance ("mono/be/bridavan/zseidlib/ZsEidLib_OnCardReaderEventListenerImplementor", "()V"),
 					JniHandleOwnership.TransferLocalRef)
 			{
-				JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+				JNIEnv.FinishCreateInstance (Handle, "()V");
 				this.sender = sender;
 			}
 

@@ -9,35 +9,35 @@ namespace BE.Bridavan.Zseidlib.Domain
     {
         // Metadata.xml XPath field reference: path="/api/package[@name='be.bridavan.zseidlib.domain']/class[@name='AppData']/field[@name='checkOEMVersion']"
         [Register ("checkOEMVersion")]
-        public const bool CheckOEMVersion = (bool) true;
+        public const bool CheckOEMVersion = true;
         
         // Metadata.xml XPath field reference: path="/api/package[@name='be.bridavan.zseidlib.domain']/class[@name='AppData']/field[@name='loggingEnabled']"
         [Register ("loggingEnabled")]
-        public const bool LoggingEnabled = (bool) false;
+        public const bool LoggingEnabled = false;
         
         // Metadata.xml XPath field reference: path="/api/package[@name='be.bridavan.zseidlib.domain']/class[@name='AppData']/field[@name='MANUFACTURERNAME']"
         [Register ("MANUFACTURERNAME")]
-        public const string Manufacturername = (string) "Bridavan NV/SA";
+        public const string Manufacturername = "Bridavan NV/SA";
         
         // Metadata.xml XPath field reference: path="/api/package[@name='be.bridavan.zseidlib.domain']/class[@name='AppData']/field[@name='READERMODEL']"
         [Register ("READERMODEL")]
-        public const string Readermodel = (string) "Sipiro M BLE";
+        public const string Readermodel = "Sipiro M BLE";
         
         // Metadata.xml XPath field reference: path="/api/package[@name='be.bridavan.zseidlib.domain']/class[@name='AppData']/field[@name='READERNAME']"
         [Register ("READERNAME")]
-        public const string Readername = (string) "Sipiro M BLE";
+        public const string Readername = "Sipiro M BLE";
         
         // Metadata.xml XPath field reference: path="/api/package[@name='be.bridavan.zseidlib.domain']/class[@name='AppData']/field[@name='RSSI_THRESHOLD']"
         [Register ("RSSI_THRESHOLD")]
-        public const int RssiThreshold = (int) -58;
+        public const int RssiThreshold = -58;
         
         // Metadata.xml XPath field reference: path="/api/package[@name='be.bridavan.zseidlib.domain']/class[@name='AppData']/field[@name='SDK_VERSION']"
         [Register ("SDK_VERSION")]
-        public const string SdkVersion = (string) "2.0.0";
+        public const string SdkVersion = "2.0.0";
         
         // Metadata.xml XPath field reference: path="/api/package[@name='be.bridavan.zseidlib.domain']/class[@name='AppData']/field[@name='TAG']"
         [Register ("TAG")]
-        public const string Tag = (string) "ZsEidLib";
+        public const string Tag = "ZsEidLib";
         
         /// <summary>
         /// The constants above are C# consts, so their values are compiled into every calling
@@ -54,7 +54,7 @@ namespace BE.Bridavan.Zseidlib.Domain
         {
             // Returns early when the Java side already attached a handle, so no second Java object
             // is created.
-            if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+            if (Handle != IntPtr.Zero)
                 return;
 
             // The class is sealed, so GetType() is always AppData and the Java no-argument

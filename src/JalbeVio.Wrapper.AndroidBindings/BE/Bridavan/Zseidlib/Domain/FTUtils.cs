@@ -80,7 +80,7 @@ namespace BE.Bridavan.Zseidlib.Domain
 
             // GetType() is used instead of typeof(FTUtils) so that a managed subclass gets an
             // instance of its own Java type.
-            global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+            global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
             // Takes ownership of the local reference. The handle must be set before
             // FinishCreateInstance runs the Java constructor on it.
             SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);

@@ -60,7 +60,7 @@ namespace BE.Bridavan.Zseidlib.Domain
 
             // GetType() lets a managed subclass get an instance of its own Java type rather than
             // of LogUtil.
-            global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+            global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
             SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);
             _members.InstanceMethods.FinishCreateInstance ("()V", this, null);
         }

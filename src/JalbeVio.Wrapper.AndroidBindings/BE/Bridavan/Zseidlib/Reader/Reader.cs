@@ -36,7 +36,7 @@ namespace BE.Bridavan.Zseidlib.Reader
         {
             // When the Java side already created this peer and attached its handle before the body
             // ran, return at once so a second Java instance is not made.
-            if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+            if (Handle != IntPtr.Zero)
                 return;
 
             // A null argument gives a null Java string. Both local references are freed in
@@ -47,7 +47,7 @@ namespace BE.Bridavan.Zseidlib.Reader
                 global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [4];
                 // A null context or delegate is passed as a null Java reference; how the library
                 // handles that is decided on the Java side.
-                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
                 __args [1] = new JniArgumentValue ((@delegate == null) ? IntPtr.Zero : ((global::Java.Lang.Object) @delegate).Handle);
                 __args [2] = new JniArgumentValue (native_preferredReader);
                 __args [3] = new JniArgumentValue (native_oemVersion);

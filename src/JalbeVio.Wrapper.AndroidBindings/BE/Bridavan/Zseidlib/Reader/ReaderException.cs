@@ -20,7 +20,7 @@ namespace BE.Bridavan.Zseidlib.Reader
         {
             // Returns early when the Java side already attached a handle, so a second Java
             // exception is not created.
-            if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
+            if (Handle != IntPtr.Zero)
                 return;
 
             // There are no constructor arguments, so null is passed for the argument pointer.
@@ -35,7 +35,7 @@ namespace BE.Bridavan.Zseidlib.Reader
         [global::Android.Runtime.Register (".ctor", "(Ljava/lang/String;)V", "")]
         public unsafe ReaderException (string? msg) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
-            if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
+            if (Handle != IntPtr.Zero)
                 return;
 
             // A null message gives a null Java string. The local reference is freed in finally,
@@ -56,7 +56,7 @@ namespace BE.Bridavan.Zseidlib.Reader
         [global::Android.Runtime.Register (".ctor", "(Ljava/lang/String;Ljava/lang/Throwable;)V", "")]
         public unsafe ReaderException (string? detailMessage, global::Java.Lang.Throwable? throwable) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
-            if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
+            if (Handle != IntPtr.Zero)
                 return;
 
             var native_detailMessage = JNIEnv.NewString (detailMessage);
@@ -64,7 +64,7 @@ namespace BE.Bridavan.Zseidlib.Reader
                 global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [2];
                 __args [0] = new JniArgumentValue (native_detailMessage);
                 // A null cause is passed as a null Java reference.
-                __args [1] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) throwable).Handle);
+                __args [1] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : throwable.Handle);
                 var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;Ljava/lang/Throwable;)V", GetType (), __args);
                 SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;Ljava/lang/Throwable;)V", this, __args);
@@ -80,13 +80,13 @@ namespace BE.Bridavan.Zseidlib.Reader
         [global::Android.Runtime.Register (".ctor", "(Ljava/lang/Throwable;)V", "")]
         public unsafe ReaderException (global::Java.Lang.Throwable? throwable) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
-            if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
+            if (Handle != IntPtr.Zero)
                 return;
 
             // No local reference is created here, so finally only has to keep the cause alive.
             try {
                 global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-                __args [0] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) throwable).Handle);
+                __args [0] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : throwable.Handle);
                 var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/Throwable;)V", GetType (), __args);
                 SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/Throwable;)V", this, __args);

@@ -50,7 +50,7 @@ namespace Com.Alririo.Comm.Bt4
 				return;
 			// Passing the runtime type lets a managed subclass construct its own Java class rather
 			// than this bound one.
-			global::Java.Interop.JniObjectReference reference = (@__members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null));
+			global::Java.Interop.JniObjectReference reference = (@__members.InstanceMethods.StartCreateInstance ("()V", GetType (), null));
 			// The handle must be set between the two calls, so the peer exists before construction
 			// finishes. The wrapper takes over the local reference.
 			SetHandle(reference.Handle, JniHandleOwnership.TransferLocalRef);
@@ -69,7 +69,7 @@ namespace Com.Alririo.Comm.Bt4
 				// The single slot matches the one String parameter in the signature.
 				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
 				__args [0] = new global::Java.Interop.JniArgumentValue (native_errMsg);
-				global::Java.Interop.JniObjectReference reference = (@__members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;)V", ((object) this).GetType (), __args));
+				global::Java.Interop.JniObjectReference reference = (@__members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;)V", GetType (), __args));
 				SetHandle(reference.Handle, JniHandleOwnership.TransferLocalRef);
 				@__members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;)V", this, __args);
 			} finally {

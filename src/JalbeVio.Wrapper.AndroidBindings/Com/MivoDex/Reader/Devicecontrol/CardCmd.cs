@@ -61,7 +61,7 @@ namespace Com.MivoDex.Reader.Devicecontrol {
 			// A non-zero handle means a Java object is already bound to this instance, for example
 			// when Java created it first. Building another would leave two Java objects behind one
 			// managed peer.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			try {
@@ -72,7 +72,7 @@ namespace Com.MivoDex.Reader.Devicecontrol {
 				__args [0] = new JniArgumentValue ((deviceConnect == null) ? IntPtr.Zero : ((global::Java.Lang.Object) deviceConnect).Handle);
 				// The Java object is built for the runtime type of this instance, so a managed
 				// subclass gets its own Java counterpart instead of a plain CardCmd.
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 				// The handle is bound before FinishCreateInstance runs the Java constructor. Any
 				// overridden method that constructor calls back into then resolves to this
 				// instance. The local ref now belongs to this object, so it must not be deleted

@@ -61,7 +61,7 @@ namespace Com.MivoDex.Reader.Protocol
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((cmd == null) ? IntPtr.Zero : ((global::Java.Lang.Object) cmd).Handle);
+				__args [0] = new JniArgumentValue ((cmd == null) ? IntPtr.Zero : cmd.Handle);
 				// The handle is set between StartCreateInstance and FinishCreateInstance so that
 				// an overridden method called from the Java constructor already finds this managed
 				// object. Reordering these steps leaves such callbacks without a peer.

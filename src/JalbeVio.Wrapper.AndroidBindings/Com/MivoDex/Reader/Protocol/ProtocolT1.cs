@@ -58,13 +58,13 @@ namespace Com.MivoDex.Reader.Protocol {
 			// A non-zero handle means the Java peer already exists, for example when Java created
 			// the object and is activating its managed side. Creating a second Java instance here
 			// would orphan that peer.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((cmd is null) ? IntPtr.Zero : ((global::Java.Lang.Object) cmd).Handle);
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+				__args [0] = new JniArgumentValue ((cmd is null) ? IntPtr.Zero : cmd.Handle);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 				// TransferLocalRef lets SetHandle take over the local reference from
 				// StartCreateInstance. It must not be deleted separately.
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
@@ -292,7 +292,7 @@ namespace Com.MivoDex.Reader.Protocol {
 			/// change on the Java side is not picked up until this constant is updated.
 			/// </summary>
 			[Register ("Tag")]
-			public const string Tag = (string) "MelleDorApdu";
+			public const string Tag = "MelleDorApdu";
 		}
 	}
 

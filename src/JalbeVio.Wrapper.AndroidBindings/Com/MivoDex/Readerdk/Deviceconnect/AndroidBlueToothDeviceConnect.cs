@@ -128,7 +128,7 @@ namespace Com.MivoDex.Readerdk.Deviceconnect
                 __args[0] = new JniArgumentValue(native_address);
                 // c is passed by its existing handle without a new reference, which is why it is
                 // kept alive below. A null context becomes a Java null.
-                __args[1] = new JniArgumentValue((c == null) ? IntPtr.Zero : ((global::Java.Lang.Object)c).Handle);
+                __args[1] = new JniArgumentValue((c == null) ? IntPtr.Zero : c.Handle);
                 const string __id = "(Ljava/lang/String;Landroid/content/Context;)V";
                 var __o = _members.InstanceMethods.StartCreateInstance(__id, GetType(), __args);
                 SetHandle(__o.Handle, JniHandleOwnership.TransferLocalRef);
@@ -238,7 +238,7 @@ namespace Com.MivoDex.Readerdk.Deviceconnect
                 __args [0] = new JniArgumentValue (native_Tag);
                 // obj is passed by its existing handle without a new reference. GC.KeepAlive below
                 // keeps it reachable until the call returns.
-                __args [1] = new JniArgumentValue ((obj == null) ? IntPtr.Zero : ((global::Java.Lang.Object) obj).Handle);
+                __args [1] = new JniArgumentValue ((obj == null) ? IntPtr.Zero : obj.Handle);
                 var __rm = _members.InstanceMethods.InvokeVirtualInt32Method ("IDeviceIctl.(Ljava/lang/String;Ljava/lang/Object;)I", this, __args);
                 return __rm;
             } finally {

@@ -59,7 +59,7 @@ namespace Com.Panasonic.Toughpad.Android.Api {
 			const string __id = "initialize.(Landroid/content/Context;Lcom/panasonic/toughpad/android/api/ToughpadApiListener;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue ((listener == null) ? IntPtr.Zero : ((global::Java.Lang.Object) listener).Handle);
 				_members.StaticMethods.InvokeVoidMethod (__id, __args);
 			} finally {

@@ -62,7 +62,7 @@ namespace Com.Panasonic.Toughpad.Android.Contract
 				return;
 			// The runtime type is passed, so a managed subclass gets a Java instance of its own
 			// generated type instead of the bare default class.
-			var __r = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+			var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			// The handle is set before the Java constructor runs, so callbacks made during
 			// construction already resolve to this object.
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
@@ -122,7 +122,7 @@ namespace Com.Panasonic.Toughpad.Android.Contract
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				// A null argument is passed to Java as a null reference.
 				__args [0] = new JniArgumentValue ((bsObj == null) ? IntPtr.Zero : ((global::Java.Lang.Object) bsObj).Handle);
-				__args [1] = new JniArgumentValue ((result == null) ? IntPtr.Zero : ((global::Java.Lang.Object) result).Handle);
+				__args [1] = new JniArgumentValue ((result == null) ? IntPtr.Zero : result.Handle);
 				// This dispatches to the Java default implementation. An override that calls
 				// base.OnRead ends up here.
 				_members.InstanceMethods.InvokeVirtualVoidMethod ("onRead.(Lcom/panasonic/toughpad/android/contract/IBarcodeReader;Lcom/panasonic/toughpad/android/api/barcode/BarcodeData;)V", this, __args);

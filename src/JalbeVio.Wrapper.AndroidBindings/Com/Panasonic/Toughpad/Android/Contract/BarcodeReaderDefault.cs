@@ -87,7 +87,7 @@ namespace Com.Panasonic.Toughpad.Android.Contract
 			// A non-zero handle here means this instance is already bound to a Java object, as
 			// when Java created it first. Creating a second Java object would leave two peers for
 			// one managed instance.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// Passing GetType() means a managed subclass gets its own Java class instantiated

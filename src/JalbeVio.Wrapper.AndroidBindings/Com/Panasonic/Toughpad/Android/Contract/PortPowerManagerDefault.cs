@@ -248,7 +248,7 @@ namespace Com.Panasonic.Toughpad.Android.Contract
 
 			// Passing the runtime type lets a managed subclass allocate its own generated Java
 			// class rather than the default Java class.
-			global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+			global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			// The handle is bound before the Java constructor runs, so any callback that
 			// constructor makes into managed code can find this peer.
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
