@@ -66,24 +66,24 @@ public class Util : global::Java.Lang.Object
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='be.bridavan.zseidlib.domain']/class[@name='Util']/method[@name='byteArrayToHexString' and count(parameter)=1 and parameter[1][@type='byte[]']]"
 	[Register ("byteArrayToHexString", "([B)Ljava/lang/String;", "")]
-	public static unsafe string? ByteArrayToHexString (byte[] a)
+	public static unsafe string? ByteArrayToHexString (byte[] bytes)
 	{
-		// The Java array is a separate copy of a. Its contents are copied back into a after the
+		// The Java array is a separate copy of bytes. Its contents are copied back into bytes after the
 		// call, so any change made on the Java side shows up in the caller's array.
-		IntPtr native_a = JNIEnv.NewArray (a);
+		IntPtr native_bytes = JNIEnv.NewArray (bytes);
 		try {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue (native_a);
+			__args [0] = new JniArgumentValue (native_bytes);
 			var __rm = _members.StaticMethods.InvokeObjectMethod ("byteArrayToHexString.([B)Ljava/lang/String;", __args);
 			return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		} finally {
 			// The copy-back and the release of the Java array run only for a non-null array.
-			if (a != null) {
-				JNIEnv.CopyArray (native_a, a);
-				JNIEnv.DeleteLocalRef (native_a);
+			if (bytes != null) {
+				JNIEnv.CopyArray (native_bytes, bytes);
+				JNIEnv.DeleteLocalRef (native_bytes);
 			}
-			// Keeps a reachable until the Java call and the copy-back have both finished.
-			global::System.GC.KeepAlive (a);
+			// Keeps bytes reachable until the Java call and the copy-back have both finished.
+			global::System.GC.KeepAlive (bytes);
 		}
 	}
 
