@@ -125,7 +125,7 @@ namespace Com.MivoDex.Readerdk.Tool
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.mivoDex.readerdk.Tool']/class[@name='Tool']/method[@name='dw2i' and count(parameter)=2 and parameter[1][@type='byte[]'] and parameter[2][@type='int']]"
         [global::Android.Runtime.Register ("dw2i", "([BI)I", "")]
-        public static unsafe int Dw2i (byte[] buffer, int i)
+        public static unsafe int Dw2i (byte[] buffer, int offset)
         {
             // buffer goes to Java as a copy and is copied back, so it keeps whatever the Java code
             // left in it. The result is the returned int.
@@ -133,7 +133,7 @@ namespace Com.MivoDex.Readerdk.Tool
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [2];
                 __args [0] = new JniArgumentValue (native_buffer);
-                __args [1] = new JniArgumentValue (i);
+                __args [1] = new JniArgumentValue (offset);
                 var __rm = _members.StaticMethods.InvokeInt32Method ("dw2i.([BI)I", __args);
                 return __rm;
             } finally {
