@@ -115,7 +115,7 @@ namespace Com.MivoDex.Reader.Devicecontrol
         }
 
         [Register(".ctor", "(Ljava/io/InputStream;Ljava/io/OutputStream;)V", "")]
-        public unsafe BleCard(System.IO.Stream Intmp, System.IO.Stream Outmp)
+        public unsafe BleCard(System.IO.Stream inStream, System.IO.Stream outStream)
             : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             const string __id = "(Ljava/io/InputStream;Ljava/io/OutputStream;)V";
@@ -126,13 +126,13 @@ namespace Com.MivoDex.Reader.Devicecontrol
             // Each .NET stream is wrapped in a Java InputStream or OutputStream adapter and passed
             // as a local reference. Only these local references are deleted below. The streams
             // themselves are never closed or disposed here.
-            IntPtr native_Intmp = InputStreamAdapter.ToLocalJniHandle(Intmp);
-            IntPtr native_Outmp = OutputStreamAdapter.ToLocalJniHandle(Outmp);
+            IntPtr native_inStream = InputStreamAdapter.ToLocalJniHandle(inStream);
+            IntPtr native_outStream = OutputStreamAdapter.ToLocalJniHandle(outStream);
             try
             {
                 JniArgumentValue* __args = stackalloc JniArgumentValue[2];
-                __args[0] = new JniArgumentValue(native_Intmp);
-                __args[1] = new JniArgumentValue(native_Outmp);
+                __args[0] = new JniArgumentValue(native_inStream);
+                __args[1] = new JniArgumentValue(native_outStream);
                 var __r = _members.InstanceMethods.StartCreateInstance(__id, GetType(), __args);
                 SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance(__id, this, __args);
@@ -142,15 +142,15 @@ namespace Com.MivoDex.Reader.Devicecontrol
                 // Deleting the local references does not affect any reference the Java constructor
                 // took for itself. If these deletes are skipped, local references pile up on the
                 // calling thread.
-                JNIEnv.DeleteLocalRef(native_Intmp);
-                JNIEnv.DeleteLocalRef(native_Outmp);
-                GC.KeepAlive(Intmp);
-                GC.KeepAlive(Outmp);
+                JNIEnv.DeleteLocalRef(native_inStream);
+                JNIEnv.DeleteLocalRef(native_outStream);
+                GC.KeepAlive(inStream);
+                GC.KeepAlive(outStream);
             }
         }
 
         [Register(".ctor", "(Ljava/lang/String;Landroid/content/Context;)V", "")]
-        public unsafe BleCard(string address, Android.Content.Context c)
+        public unsafe BleCard(string address, Android.Content.Context context)
             : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             const string __id = "(Ljava/lang/String;Landroid/content/Context;)V";
@@ -165,7 +165,7 @@ namespace Com.MivoDex.Reader.Devicecontrol
             {
                 JniArgumentValue* __args = stackalloc JniArgumentValue[2];
                 __args[0] = new JniArgumentValue(native_address);
-                __args[1] = new JniArgumentValue(c == null ? IntPtr.Zero : c.Handle);
+                __args[1] = new JniArgumentValue(context == null ? IntPtr.Zero : context.Handle);
                 var __r = _members.InstanceMethods.StartCreateInstance(__id, GetType(), __args);
                 SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance(__id, this, __args);
@@ -173,7 +173,7 @@ namespace Com.MivoDex.Reader.Devicecontrol
             finally
             {
                 JNIEnv.DeleteLocalRef(native_address);
-                GC.KeepAlive(c);
+                GC.KeepAlive(context);
             }
         }
 

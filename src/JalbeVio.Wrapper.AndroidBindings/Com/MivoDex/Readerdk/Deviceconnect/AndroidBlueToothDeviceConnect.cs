@@ -115,7 +115,7 @@ namespace Com.MivoDex.Readerdk.Deviceconnect
 
         [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Trimming", "IL2026:RequiresUnreferencedCode", Justification = "The base constructor is already marked.")]
         [global::Android.Runtime.Register(".ctor", "(Ljava/lang/String;Landroid/content/Context;)V", "")]
-        public unsafe AndroidBlueToothDeviceConnect(string address, global::Android.Content.Context c) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe AndroidBlueToothDeviceConnect(string address, global::Android.Content.Context context) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             if (Handle != IntPtr.Zero)
                 return;
@@ -126,9 +126,9 @@ namespace Com.MivoDex.Readerdk.Deviceconnect
             {
                 JniArgumentValue* __args = stackalloc JniArgumentValue[2];
                 __args[0] = new JniArgumentValue(native_address);
-                // c is passed by its existing handle without a new reference, which is why it is
+                // context is passed by its existing handle without a new reference, which is why it is
                 // kept alive below. A null context becomes a Java null.
-                __args[1] = new JniArgumentValue((c == null) ? IntPtr.Zero : c.Handle);
+                __args[1] = new JniArgumentValue((context == null) ? IntPtr.Zero : context.Handle);
                 const string __id = "(Ljava/lang/String;Landroid/content/Context;)V";
                 var __o = _members.InstanceMethods.StartCreateInstance(__id, GetType(), __args);
                 SetHandle(__o.Handle, JniHandleOwnership.TransferLocalRef);
@@ -137,7 +137,7 @@ namespace Com.MivoDex.Readerdk.Deviceconnect
             finally
 			{
                 global::Android.Runtime.JNIEnv.DeleteLocalRef (native_address);
-                GC.KeepAlive (c);
+                GC.KeepAlive (context);
             }
         }
         #pragma warning disable 0169
