@@ -92,11 +92,11 @@ namespace Com.Panasonic.Toughpad.Android.Contract
 
 			// Passing GetType() means a managed subclass gets its own Java class instantiated
 			// rather than the base Default class.
-			global::Java.Interop.JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			// The handle is set before FinishCreateInstance runs the Java constructor, so
 			// callbacks from that constructor into overridden members can find this managed peer.
 			// TransferLocalRef hands the local reference over to this object.
-			SetHandle (o.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+			SetHandle (__r.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 

@@ -450,10 +450,10 @@ namespace Com.Panasonic.Toughpad.Android.Contract
             try {
                 // GetType() rather than this class, so a subclass gets an instance of its own Java
                 // type and its overrides are reached from Java.
-                JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+                JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
                 // The handle must be set before FinishCreateInstance runs, so that Java
                 // constructor code calling back into .NET can find this managed peer.
-                SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+                SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance ("()V", this, null);
             } finally {
             }
