@@ -75,19 +75,19 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				// NewString creates a local reference holding a Java copy of the value. The local
 				// must be released below, because this setter may run on a thread that never
 				// returns to Java to free local references on its own.
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
 					// The key is the Java field name, a dot, then the JNI type descriptor.
 					// "Ljava/lang/String;" must match the Java field type exactly, or the field is
 					// not found and the call throws. The field is static, so the new value
 					// replaces the command for every later reader in the process, on the Java side
 					// as well as the managed side.
-					_members.StaticFields.SetValue ("beid_apdu_change_pin.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("beid_apdu_change_pin.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
 					// Runs even when SetValue throws, so the local reference is never leaked.
 					// Deleting it does not clear the field, because after a successful set the
 					// Java field holds its own reference to the string.
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -527,11 +527,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("generateSignatureCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("generateSignatureCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("generateSignatureCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -543,11 +543,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("getResultCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("getResultCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("getResultCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -559,11 +559,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("logoutApdu.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("logoutApdu.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("logoutApdu.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -575,11 +575,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("prepareAuthenticationCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("prepareAuthenticationCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("prepareAuthenticationCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -591,11 +591,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("prepareAuthenticationMD5Cmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("prepareAuthenticationMD5Cmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("prepareAuthenticationMD5Cmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -607,11 +607,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("prepareAuthenticationSHA1Cmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("prepareAuthenticationSHA1Cmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("prepareAuthenticationSHA1Cmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -623,11 +623,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("prepareNonRepudiationCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("prepareNonRepudiationCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("prepareNonRepudiationCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -639,11 +639,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("prepareNonRepudiationMD5Cmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("prepareNonRepudiationMD5Cmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("prepareNonRepudiationMD5Cmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -655,11 +655,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("prepareNonRepudiationSHA1Cmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("prepareNonRepudiationSHA1Cmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("prepareNonRepudiationSHA1Cmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -673,11 +673,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("readBinary.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("readBinary.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("readBinary.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -689,11 +689,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("retrieveSignatureCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("retrieveSignatureCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("retrieveSignatureCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -705,11 +705,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectAddressFileCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectAddressFileCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectAddressFileCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -721,11 +721,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectAddressFileSignatureCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectAddressFileSignatureCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectAddressFileSignatureCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -737,11 +737,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectAuthenticationCertificateCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectAuthenticationCertificateCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectAuthenticationCertificateCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -753,11 +753,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectBEIDApplet.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectBEIDApplet.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectBEIDApplet.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -769,11 +769,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectCaCertificateCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectCaCertificateCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectCaCertificateCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -785,11 +785,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectCardMgr.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectCardMgr.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectCardMgr.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -803,11 +803,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectDF00.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectDF00.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectDF00.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -819,11 +819,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectDF01.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectDF01.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectDF01.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -835,11 +835,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectFileCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectFileCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectFileCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -851,11 +851,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectIdentityFileCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectIdentityFileCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectIdentityFileCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -867,11 +867,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectIdentityFileSignatureCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectIdentityFileSignatureCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectIdentityFileSignatureCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -883,11 +883,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectMF.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectMF.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectMF.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -899,11 +899,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectNonRepudiationCertificateCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectNonRepudiationCertificateCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectNonRepudiationCertificateCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -915,11 +915,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectPhotoCommand.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectPhotoCommand.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectPhotoCommand.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -931,11 +931,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectRootCaCertificateCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectRootCaCertificateCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectRootCaCertificateCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -947,11 +947,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectRRNCommand.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectRRNCommand.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectRRNCommand.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -963,11 +963,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("selectSerialCmd.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("selectSerialCmd.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("selectSerialCmd.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -982,11 +982,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("select_Belpic_AID.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("select_Belpic_AID.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("select_Belpic_AID.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -1000,11 +1000,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("select_ID_AID.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("select_ID_AID.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("select_ID_AID.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -1016,11 +1016,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("unblockCardApdu.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("unblockCardApdu.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("unblockCardApdu.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -1032,11 +1032,11 @@ namespace BE.Bridavan.Zseidlib.Beid {
 				return JNIEnv.GetString (_members.StaticFields.GetObjectValue ("verifyPinApdu.Ljava/lang/String;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				var __args = JNIEnv.NewString (value);
+				var native_value = JNIEnv.NewString (value);
 				try {
-					_members.StaticFields.SetValue ("verifyPinApdu.Ljava/lang/String;", new JniObjectReference (__args));
+					_members.StaticFields.SetValue ("verifyPinApdu.Ljava/lang/String;", new JniObjectReference (native_value));
 				} finally {
-					JNIEnv.DeleteLocalRef (__args);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
