@@ -32,7 +32,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
 
         public NorderelDeviceWrapper(IBluetoothHelper bluetoothHelper)
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
 
             try
             {
@@ -47,7 +47,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 
@@ -67,14 +67,14 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
 
         private void Initialize()
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
                 InitEventFormatDefinition();
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 
@@ -161,7 +161,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
         /// </summary>
         private async void HandleDeviceConnectedChanged(object sender, Device.ConnectedChangedEventArgs e)
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
                 var statusMessage = $"AMBUWEB -- Norderel Device connection status changed to {(e.IsConnected ? "Connected" : "Disconnected")}";
@@ -174,7 +174,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 
@@ -217,7 +217,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
 
         public async Task ConnectAsync()
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
                 if (!this.NorderelDevice.IsConnected)
@@ -241,7 +241,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 
@@ -258,7 +258,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
 
         public async Task CloseAsync()
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
                 // The stream is closed before Disconnect and the field cleared, so a repeated
@@ -271,7 +271,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 
@@ -298,7 +298,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
 
         public async Task<PatientType> ReadPatientTypeAsync()
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
                 var lastIntervention = await this.GetLastIntervention();
@@ -309,20 +309,20 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 
         public async Task<ReadOnlyCollection<Intervention>> GetInterventionsAsync()
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
                 return await this.NorderelDevice.GetInterventionsAsync();
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 
@@ -331,53 +331,53 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
         /// </summary>
         public async Task<ReadOnlyCollection<Event>> GetEventsAsync(string lastInterventionId)
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
                 return await this.NorderelDevice.GetEventsAsync(lastInterventionId);
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 
         public async Task<ReadOnlyCollection<TrendData>> GetTrendDataAsync(string interventionId)
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
                 return await this.NorderelDevice.GetTrendDataAsync(interventionId);
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 
         public async Task<Patient> GetPatientAsync(string interventionId)
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
                 return await this.NorderelDevice.GetPatientInfoAsync(interventionId);
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 
         public async Task<DateTime> GetDateTimeAsync()
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
                 return await this.NorderelDevice.GetCurrentTimeAsync();
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 

@@ -32,7 +32,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
 
         private void Connect(BluetoothAddress deviceAddress, Guid guid)
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             //Open connectie met blootooth interface
             try
             {
@@ -46,13 +46,13 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
         
         private BluetoothDeviceInfo GetPairedDevice(string deviceNamePrefix)
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
 
             try
             {
@@ -71,7 +71,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 
@@ -92,7 +92,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
 
         public void DisposeBluetoothClient()
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
                 this._btClient?.Dispose();
@@ -100,7 +100,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 
@@ -110,7 +110,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
       /// </summary>
       public Stream TryGetStream(string deviceNamePrefix, string deviceUuid)
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
                 if (!this.HasSupportedStack())
@@ -142,7 +142,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 

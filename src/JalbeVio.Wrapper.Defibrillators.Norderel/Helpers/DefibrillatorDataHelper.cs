@@ -41,7 +41,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
 
         public DefibrillatorData GetData(DefibrillatorMeasurementMoment moment)
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
                 DefibrillatorData result = null;
@@ -85,7 +85,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 
@@ -134,7 +134,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
 
         private Event GetEventMoment(DefibrillatorMeasurementMoment moment, ReadOnlyCollection<Event> allEvents)
         {
-            var logger = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
+            var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
                 Event result = null;
@@ -160,7 +160,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
             }
             finally
             {
-                logger.Stop();
+                stopWatch.Stop();
             }
         }
 
