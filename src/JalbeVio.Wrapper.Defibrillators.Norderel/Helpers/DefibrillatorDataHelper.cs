@@ -76,7 +76,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
                         Temperature = GetTrendData(trendData, TrendNames.Temperature),
                         BloodPressureSystole = GetTrendDataAsInt(trendData, TrendNames.NonInvasiveBloodPressureSystole),
                         BloodPressureDiastole = GetTrendDataAsInt(trendData, TrendNames.NonInvasiveBloodPressureDiastole),
-                        NumberOfShocks = CountEventData(events, 21011),
+                        NumberOfShocks = CountEventData(events, EventTags.Shock),
                         NumberOfROSC = events.GetCustomEvents(CustomEvents.ROSC).Count()
                     };
                 }
@@ -124,8 +124,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel.Helpers
             }
 
             // Exact, case-sensitive name match; a missing trend gives null, not 0.
-            var size = records.FirstOrDefault(r => r.TrendName == trendName)?.Value;
-            return size;
+            return records.FirstOrDefault(r => r.TrendName == trendName)?.Value;
         }
 
         #endregion
