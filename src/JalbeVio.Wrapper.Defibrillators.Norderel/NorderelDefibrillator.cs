@@ -75,7 +75,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
         /// connect, becomes a Fail result carrying the exception message, so callers get no
         /// exceptions.
         /// </summary>
-        private async Task<DefibrillatorResult<T>> ConnectAndExecuteSafe<T>(Func<Task<DefibrillatorResult<T>>> p)
+        private async Task<DefibrillatorResult<T>> ConnectAndExecuteSafe<T>(Func<Task<DefibrillatorResult<T>>> operation)
         {
             var stopWatch = new LoggingStopWatch(Logger, GetType().Name,
                 System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -83,7 +83,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
             try
             {
                 await NorderelDeviceWrapper.ConnectAsync();
-                return await p();
+                return await operation();
 
             }
             catch (Exception e)
@@ -99,9 +99,9 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                 {
                     await NorderelDeviceWrapper.CloseAsync();
                 }
-                catch (Exception e2)
+                catch (Exception closeException)
                 {
-                    Logger.Error(e2);
+                    Logger.Error(closeException);
                 }
 
                 stopWatch.Stop();
@@ -138,13 +138,13 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
 
         public async Task<DefibrillatorResult<byte[]>> GetEcg()
         {
-            async Task<DefibrillatorResult<byte[]>> P()
+            async Task<DefibrillatorResult<byte[]>> ReadEcg()
             {
                 var restingEcg = await NorderelDeviceWrapper.GetLastRestingEcgAsync();
                 return DefibrillatorResult<byte[]>.Succeed(restingEcg);
             }
 
-            var defibrillatorResult = await ConnectAndExecuteSafe(P);
+            var defibrillatorResult = await ConnectAndExecuteSafe(ReadEcg);
             return defibrillatorResult;
         }
 
@@ -228,7 +228,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
             try
             {
                 var trendData = await NorderelDeviceWrapper.GetTrendDataAsync(intervention.Id);
-                var datas = trendData.Select(d =>
+                var trendRows = trendData.Select(d =>
                 {
                     var spO2 = d.TrendRecords.FirstOrDefault(r => r.TrendName == "SPO2")?.Value;
                     // spO2 pulse and hr are mixed up. If hr is 0 then take the spo2 pulse value.
@@ -252,7 +252,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                         temp);
                 });
 
-                var allEvents = new List<SummaryRecord>();
+                var eventRows = new List<SummaryRecord>();
 
                 var events = new List<Event>(await NorderelDeviceWrapper.GetEventsAsync(intervention.Id));
                 events.ForEach(e =>
@@ -266,7 +266,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                     {
                         case EventTags.Manual:
                         {
-                            allEvents.Add(new SummaryRecord(emergencyCentralTripNumber, intervention.Id,
+                            eventRows.Add(new SummaryRecord(emergencyCentralTripNumber, intervention.Id,
                                 e.EventTime, ManualEvent.GetName(e), ManualEvent.GetDescription(e)));
                             break;
                         }
@@ -276,7 +276,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                             // Throws if the event has no "Energy" element; the whole summary then
                             // fails through ConnectAndExecuteSafe.
                             var energy = e.GetContentElement("Energy").Value.ToString();
-                            allEvents.Add(new SummaryRecord(emergencyCentralTripNumber, intervention.Id,
+                            eventRows.Add(new SummaryRecord(emergencyCentralTripNumber, intervention.Id,
                                 e.EventTime, e.EventDefinition?.Name, $"{energy} J"));
 
                             break;
@@ -289,19 +289,19 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                             switch (state)
                             {
                                 case "0":
-                                    allEvents.Add(new SummaryRecord(emergencyCentralTripNumber, intervention.Id,
+                                    eventRows.Add(new SummaryRecord(emergencyCentralTripNumber, intervention.Id,
                                         e.EventTime, e.EventDefinition?.Name, "Shock not advised"));
                                     break;
                                 case "1":
-                                    allEvents.Add(new SummaryRecord(emergencyCentralTripNumber, intervention.Id,
+                                    eventRows.Add(new SummaryRecord(emergencyCentralTripNumber, intervention.Id,
                                         e.EventTime, e.EventDefinition?.Name, "Shock advised"));
                                     break;
                                 case "2":
-                                    allEvents.Add(new SummaryRecord(emergencyCentralTripNumber, intervention.Id,
+                                    eventRows.Add(new SummaryRecord(emergencyCentralTripNumber, intervention.Id,
                                         e.EventTime, e.EventDefinition?.Name, "Asystole"));
                                     break;
                                 default:
-                                    allEvents.Add(new SummaryRecord(emergencyCentralTripNumber, intervention.Id,
+                                    eventRows.Add(new SummaryRecord(emergencyCentralTripNumber, intervention.Id,
                                         e.EventTime, e.EventDefinition?.Name, $"SPARE-{state}"));
                                     break;
                             }
@@ -320,14 +320,14 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                         {
                             // Unknown events fall back to the hex tag as the name, e.g. tag 0x5006
                             // shows as "5006", and an empty description.
-                            allEvents.Add(new SummaryRecord(emergencyCentralTripNumber, intervention.Id,
+                            eventRows.Add(new SummaryRecord(emergencyCentralTripNumber, intervention.Id,
                                 e.EventTime, $"{e.EventDefinition?.Name ?? e.Tag.ToString("X4")}", $"{e.EventDefinition?.Description ?? string.Empty}"));
                             break;
                         }
                     }
                 });
 
-                var summaryRecords = new List<SummaryRecord>(datas).Concat(allEvents).ToList();
+                var summaryRecords = new List<SummaryRecord>(trendRows).Concat(eventRows).ToList();
 
                 // With no trend data and no kept events, an empty list is returned and no duration
                 // row is added.
@@ -367,7 +367,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
             var stopWatch = new LoggingStopWatch(Logger, GetType().Name,
                 System.Reflection.MethodBase.GetCurrentMethod().Name);
             
-            async Task<DefibrillatorResult<DateTime>> P()
+            async Task<DefibrillatorResult<DateTime>> ReadDateTime()
             {
                 var dateTime = await NorderelDeviceWrapper.GetDateTimeAsync();
                 return DefibrillatorResult<DateTime>.Succeed(dateTime);
@@ -375,7 +375,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
 
             try
             {
-                return await ConnectAndExecuteSafe(P);
+                return await ConnectAndExecuteSafe(ReadDateTime);
             }
             finally
             {
