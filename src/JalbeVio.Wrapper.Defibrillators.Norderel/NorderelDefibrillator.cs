@@ -144,8 +144,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                 return DefibrillatorResult<byte[]>.Succeed(restingEcg);
             }
 
-            var defibrillatorResult = await ConnectAndExecuteSafe(ReadEcg);
-            return defibrillatorResult;
+            return await ConnectAndExecuteSafe(ReadEcg);
         }
 
         public bool HasFeature(DefibrillatorFeatures feature)
@@ -163,7 +162,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
             {
                 // GetLastIntervention and both device reads run inside one connection, so trend
                 // data and events come from the same intervention.
-                var defibrillatorResult = await ConnectAndExecuteSafe(async () =>
+                return await ConnectAndExecuteSafe(async () =>
                 {
                     var lastIntervention = await GetLastIntervention();
                     if (lastIntervention == null)
@@ -179,8 +178,6 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                     var helper = new DefibrillatorDataHelper(norderelEvents, trendData);
                     return DefibrillatorResult<DefibrillatorData>.Succeed(helper.GetData(moment));
                 });
-
-                return defibrillatorResult;
             }
             finally
             {
@@ -195,7 +192,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
 
             try
             {
-                var defibrillatorResult = await ConnectAndExecuteSafe(async () =>
+                return await ConnectAndExecuteSafe(async () =>
                 {
                     var intervention = await GetLastIntervention();
                     if (intervention == null)
@@ -206,8 +203,6 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                     var defibrillatorSummary = new DefibrillatorSummary(await GetSummaryData(emergencyCentralTripNumber, intervention), PdfGenerator);
                     return await defibrillatorSummary.CreatePdf();
                 });
-
-                return defibrillatorResult;
             }
             finally
             {
