@@ -86,9 +86,9 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
         {
             //Retrieves and saves the embedded definition file in the local application data folder
 
-            var installFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            var localDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
             var fileName = "JalbeVio.Wrapper.Defibrillators.Norderel.EventFormatDefinition.json";
-            var filePath = Path.Combine(installFolder, fileName);
+            var filePath = Path.Combine(localDataFolder, fileName);
 
             // An existing file at this path is reused as is rather than overwritten from the
             // embedded resource.
@@ -327,14 +327,14 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
         }
 
         /// <summary>
-        /// The id is passed straight through; any intervention id works despite the parameter name.
+        /// The id is passed straight through; any intervention id works.
         /// </summary>
-        public async Task<ReadOnlyCollection<Event>> GetEventsAsync(string lastInterventionId)
+        public async Task<ReadOnlyCollection<Event>> GetEventsAsync(string interventionId)
         {
             var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
-                return await this.NorderelDevice.GetEventsAsync(lastInterventionId);
+                return await this.NorderelDevice.GetEventsAsync(interventionId);
             }
             finally
             {
