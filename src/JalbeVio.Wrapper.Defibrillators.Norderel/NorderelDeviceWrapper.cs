@@ -135,8 +135,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
             var trendDatas = await this.GetTrendDatas();
             // Newest record by RecordTime; never null here because GetTrendDatas throws on an
             // empty list.
-            var latestTrendData = trendDatas.OrderByDescending(d => d.RecordTime).FirstOrDefault();
-            return latestTrendData;
+            return trendDatas.OrderByDescending(d => d.RecordTime).FirstOrDefault();
         }
 
         private async Task<ReadOnlyCollection<TrendData>> GetTrendDatas()
@@ -164,8 +163,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
             var stopWatch = new LoggingStopWatch(Logger, GetType().Name, MethodBase.GetCurrentMethod().Name);
             try
             {
-                var statusMessage = $"AMBUWEB -- Norderel Device connection status changed to {(e.IsConnected ? "Connected" : "Disconnected")}";
-                Logger.Info(statusMessage);
+                Logger.Info($"AMBUWEB -- Norderel Device connection status changed to {(e.IsConnected ? "Connected" : "Disconnected")}");
 
                 if (!e.IsConnected)
                 {
@@ -185,8 +183,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
             // The key is compared with the lower-cased trend name, so callers must pass a
             // lower-case key, and a name not found yields 0 rather than an error.
             var trendRecord = latestTrendData.TrendRecords.FirstOrDefault(r => r.TrendName.ToLower() == trendKey);
-            var trendValue = trendRecord?.Value ?? 0;
-            return trendValue;
+            return trendRecord?.Value ?? 0;
         }
 
         /// <summary>
@@ -292,8 +289,7 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
                 throw new Exception("No ecgs found");
             }
 
-            var result = await this.NorderelDevice.GetRestingEcgAsync(lastRestingEcg, EcgFormat.SEMA3);
-            return result;
+            return await this.NorderelDevice.GetRestingEcgAsync(lastRestingEcg, EcgFormat.SEMA3);
         }
 
         public async Task<PatientType> ReadPatientTypeAsync()
@@ -303,9 +299,8 @@ namespace JalbeVio.Wrapper.Defibrillators.Norderel
             {
                 var lastIntervention = await this.GetLastIntervention();
                 var patient = await this.NorderelDevice.GetPatientInfoAsync(lastIntervention.Id);
-                var patientType = patient.Type;
 
-                return patientType;
+                return patient.Type;
             }
             finally
             {
