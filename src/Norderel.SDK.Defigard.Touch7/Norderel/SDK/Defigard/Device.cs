@@ -232,10 +232,10 @@ namespace Norderel.SDK.Defigard
 
             try
             {
-                var message2Serialize = protocolHandler.Serialize(message);
-                Logger.Debug("Sending message to device: {0}", BitConverter.ToString(message2Serialize).Replace("-", ""));
+                var serializedMessage = protocolHandler.Serialize(message);
+                Logger.Debug("Sending message to device: {0}", BitConverter.ToString(serializedMessage).Replace("-", ""));
 
-                bluetoothStream.Write(message2Serialize, 0, message2Serialize.Length);
+                bluetoothStream.Write(serializedMessage, 0, serializedMessage.Length);
             }
             catch (Exception e)
             {
@@ -256,10 +256,10 @@ namespace Norderel.SDK.Defigard
 
             try
             {
-                var message2Serialize = protocolHandler.Serialize(message);
-                Logger.Debug("Sending message to device: {0}", BitConverter.ToString(message2Serialize).Replace("-", ""));
+                var serializedMessage = protocolHandler.Serialize(message);
+                Logger.Debug("Sending message to device: {0}", BitConverter.ToString(serializedMessage).Replace("-", ""));
 
-                await bluetoothStream.WriteAsync(message2Serialize, 0, message2Serialize.Length);
+                await bluetoothStream.WriteAsync(serializedMessage, 0, serializedMessage.Length);
             }
             catch (Exception e)
             {
