@@ -370,15 +370,15 @@ namespace Norderel.SDK.Defigard.Touch7
                 return new ReadOnlyCollection<TrendData>(new List<TrendData>());
             }
 
-            var numTrendValues = values.Count / TrendFormats.Count;
+            var trendDataCount = values.Count / TrendFormats.Count;
 
-            var trendValuesList = new List<TrendData>(numTrendValues);
+            var trendDataList = new List<TrendData>(trendDataCount);
             var dataTime = messageDataTime;
             var trendValuesIndex = 0;
 
-            for (var index = 0; index < numTrendValues; index++)
+            for (var index = 0; index < trendDataCount; index++)
             {
-                var trendValues = new TrendData()
+                var trendData = new TrendData()
                 {
                     InterventionId = messageInterventionId,
                     RecordTime =  dataTime,
@@ -390,7 +390,7 @@ namespace Norderel.SDK.Defigard.Touch7
                 // cache would mislabel every value.
                 foreach (var trendFormat in TrendFormats)
                 {
-                    trendValues.TrendRecords.Add(new TrendRecord()
+                    trendData.TrendRecords.Add(new TrendRecord()
                     {
                         TrendId = trendFormat.TrendId,
                         DeviceValue = values[trendValuesIndex].Value,
@@ -402,13 +402,13 @@ namespace Norderel.SDK.Defigard.Touch7
                     trendValuesIndex++;
                 }
 
-                trendValuesList.Add(trendValues);
+                trendDataList.Add(trendData);
                 // Each row after the first is Interval milliseconds later than the one before.
                 // With an interval of 1000, rows three and four are 2 s and 3 s after DataTime.
                 dataTime = dataTime.AddMilliseconds(messageInterval);
             }
 
-            return trendValuesList.AsReadOnly();
+            return trendDataList.AsReadOnly();
         }
 
         private ReadOnlyCollection<Event> FormatEvents(ReadOnlyCollection<Protocol.EventData> eventDatas, string interventionId, DateTime timeReference)
@@ -416,8 +416,7 @@ namespace Norderel.SDK.Defigard.Touch7
             var events = new List<Event>();
             foreach (var eventData in eventDatas)
             {
-                var event1 = FormatEvent(eventData, timeReference);
-                events.Add(event1);
+                events.Add(FormatEvent(eventData, timeReference));
             }
 
             return events.AsReadOnly();
@@ -425,7 +424,7 @@ namespace Norderel.SDK.Defigard.Touch7
 
         internal Event FormatEvent(Protocol.EventData eventData, DateTime timeReference)
         {
-            var event1 = new Event()
+            var formattedEvent = new Event()
             {
                 Tag = eventData.Id,
                 Payload = eventData.Payload,
@@ -434,12 +433,12 @@ namespace Norderel.SDK.Defigard.Touch7
 
             // Tags without a loaded definition keep only the raw payload, and their
             // EventDefinition and ContentElements are left unset.
-            if (Touch7Device.EVENT_DEFINITIONS.ContainsKey(event1.Tag))
+            if (Touch7Device.EVENT_DEFINITIONS.ContainsKey(formattedEvent.Tag))
             {
-                var eventDefintion = Touch7Device.EVENT_DEFINITIONS[event1.Tag];
+                var eventDefintion = Touch7Device.EVENT_DEFINITIONS[formattedEvent.Tag];
 
                 var contentElements = new List<EventContentElement>(eventDefintion.ContentDefinitions.Count);
-                using (var reader = new Protocol.DataReader(event1.Payload))
+                using (var reader = new Protocol.DataReader(formattedEvent.Payload))
                 {
                     // Fields are read in sequence from the payload in definition order, so each
                     // field's size decides where the next one begins.
@@ -487,11 +486,11 @@ namespace Norderel.SDK.Defigard.Touch7
                     }
                 }
 
-                event1.EventDefinition = eventDefintion;
-                event1.ContentElements = contentElements.AsReadOnly();
+                formattedEvent.EventDefinition = eventDefintion;
+                formattedEvent.ContentElements = contentElements.AsReadOnly();
             }
 
-            return event1;
+            return formattedEvent;
         }
 
         internal ResponseStatus MapResponseStatus(Protocol.E_epcr_frame_rep_stat deviceResponseStatus)
@@ -619,7 +618,7 @@ namespace Norderel.SDK.Defigard.Touch7
                     var tag = Convert.ToInt32(sTag, 16);
                     var name = eventDefinition.GetProperty("Name").GetString();
                     var description = eventDefinition.GetProperty("Description").GetString();
-                    var e = new EventDefinition(tag, name, description);
+                    var parsedDefinition = new EventDefinition(tag, name, description);
                     var contentDefinitions = eventDefinition.GetProperty("ContentDefinitions");
                     foreach (var contentDefinition in contentDefinitions.EnumerateArray())
                     {
@@ -629,10 +628,10 @@ namespace Norderel.SDK.Defigard.Touch7
                         // the parse is case-sensitive and anything else throws.
                         var cDataType = (EventPayloadDataType)Enum.Parse(typeof(EventPayloadDataType),
                             contentDefinition.GetProperty("DataType").GetString());
-                        e.ContentDefinitions.Add(new EventContentDefinition(cName, cDescription, cDataType));
+                        parsedDefinition.ContentDefinitions.Add(new EventContentDefinition(cName, cDescription, cDataType));
                     }
 
-                    eventFormatDefinition.EventDefinitions.Add(e);
+                    eventFormatDefinition.EventDefinitions.Add(parsedDefinition);
                 }
             }
 
