@@ -96,32 +96,31 @@ namespace Norderel.SDK.Defigard.Touch7.Protocol
 			DecodePayload();
 		}
 		/// <summary>
-		/// The payload holds parallel arrays in order: all ids, then all lower limits, then all
-		/// upper limits; a count of 0 yields no formats.
+		/// The payload holds parallel arrays in order: all ids, then all scale exponents, then all
+		/// scale factors; a count of 0 yields no formats.
 		/// </summary>
 		private void DecodePayload()
 		{
 			using DataReader reader = new DataReader(base.Payload);
 			ushort numFormats = reader.ReadUInt16();
 			ushort[] ids = new ushort[numFormats];
-			short[] lowerLimits = new short[numFormats];
-			ushort[] upperLimits = new ushort[numFormats];
+			short[] scaleExponents = new short[numFormats];
+			ushort[] scaleFactors = new ushort[numFormats];
 			for (int i = 0; i < numFormats; i++)
 			{
 				ids[i] = reader.ReadUInt16();
 			}
 			for (int j = 0; j < numFormats; j++)
 			{
-				lowerLimits[j] = reader.ReadInt16();
+				scaleExponents[j] = reader.ReadInt16();
 			}
 			for (int k = 0; k < numFormats; k++)
 			{
-				upperLimits[k] = reader.ReadUInt16();
+				scaleFactors[k] = reader.ReadUInt16();
 			}
 			for (int l = 0; l < numFormats; l++)
 			{
-				TrendFormat item = new TrendFormat(ids[l], lowerLimits[l], upperLimits[l]);
-				TrendFormats.Add(item);
+				TrendFormats.Add(new TrendFormat(ids[l], scaleExponents[l], scaleFactors[l]));
 			}
 		}
 	}
