@@ -19,7 +19,7 @@ namespace Norderel.SDK.Defigard.Touch7.Protocol
         }
 
         /// <summary>
-        /// Fixed 44-byte records: ASCII id(32), patient id(2) and date(10).
+        /// Fixed 44-byte records: ASCII id(32), index(2) and date(10).
         /// </summary>
         private void DecodePayload()
         {
@@ -27,10 +27,10 @@ namespace Norderel.SDK.Defigard.Touch7.Protocol
             while (reader.BaseStream.Length > reader.BaseStream.Position)
             {
                 byte[] value = reader.ReadBytes(32);
-                ushort patientId = reader.ReadUInt16();
+                ushort index = reader.ReadUInt16();
                 var interventionDate = reader.ReadDateTime();
                 // Throws on an entry with a null date.
-                Interventions.Add(new Intervention(Encoding.ASCII.GetString(value).TrimEnd('\0'), patientId, interventionDate.Value));
+                Interventions.Add(new Intervention(Encoding.ASCII.GetString(value).TrimEnd('\0'), index, interventionDate.Value));
             }
         }
     }

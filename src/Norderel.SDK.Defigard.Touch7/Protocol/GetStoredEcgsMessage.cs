@@ -34,13 +34,13 @@ namespace Norderel.SDK.Defigard.Touch7.Protocol
             using DataReader reader = new DataReader(Payload);
             while (reader.BaseStream.Length > reader.BaseStream.Position)
             {
-                byte[] patientId = reader.ReadBytes(32);
+                byte[] interventionIdBytes = reader.ReadBytes(32);
                 var recordingTime = reader.ReadDateTime();
-                byte[] date = reader.ReadBytes(128);
+                byte[] infoBytes = reader.ReadBytes(128);
                 // Overwritten for each record, so it ends up holding the id of the last one.
-                InterventionId = Encoding.ASCII.GetString(patientId).TrimEnd('\0');
+                InterventionId = Encoding.ASCII.GetString(interventionIdBytes).TrimEnd('\0');
                 // Throws if a recording time is null.
-                RestingEcgs.Add(new RestingEcgInfo(InterventionId, recordingTime.Value, Encoding.UTF8.GetString(date).TrimEnd('\0')));
+                RestingEcgs.Add(new RestingEcgInfo(InterventionId, recordingTime.Value, Encoding.UTF8.GetString(infoBytes).TrimEnd('\0')));
             }
         }
 

@@ -68,7 +68,7 @@ namespace Norderel.SDK.Defigard.Touch7.Protocol
         }
         internal static ReadOnlyCollection<EventData> DecodePayload(byte[] payload, bool isPushed)
         {
-            List<EventData> parameters = new List<EventData>();
+            List<EventData> eventDatas = new List<EventData>();
             using (DataReader reader = new DataReader(payload))
             {
                 while (reader.BaseStream.Length > reader.BaseStream.Position)
@@ -78,14 +78,14 @@ namespace Norderel.SDK.Defigard.Touch7.Protocol
                     var type = (EventPayloadDataType)reader.ReadByte();
                     var timeStamp = reader.ReadUInt32();
                     var eventPayload = reader.ReadBytes(eventPayloadSize - 4);//Payload size is plus event id/size + type + timestamp
-                    parameters.Add(new EventData(eventId, type, timeStamp, eventPayload));
+                    eventDatas.Add(new EventData(eventId, type, timeStamp, eventPayload));
                     if(isPushed)
                     {
                         break;
                     }
                 }
             }
-            return parameters.AsReadOnly();
+            return eventDatas.AsReadOnly();
 
         }
     }
