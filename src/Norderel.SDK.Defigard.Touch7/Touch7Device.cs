@@ -584,7 +584,7 @@ namespace Norderel.SDK.Defigard.Touch7
             foreach (var eventData in eventDatas)
             {
                 PushEvent?.Invoke(this, new PushEventEventArgs(
-                    FormatEvent(eventData, DateTime.Now.AddMilliseconds((long)(ulong.MaxValue * eventData.TimeStamp)))));
+                    FormatEvent(eventData, DateTime.Now.AddMilliseconds(-eventData.TimeStamp))));
             }
             return true;
         }

@@ -22,8 +22,7 @@ namespace Norderel.SDK.Defigard.Touch7.Protocol
 			using DataWriter writer = new DataWriter();
 			// The id is ASCII, zero-padded to a fixed 32-byte field; an id of 5 characters gets 27
 			// zero bytes.
-			writer.Write((from x in Encoding.ASCII.GetBytes(interventionId).Concat(new byte[32 - interventionId.Length])
-				select x).ToArray());
+			writer.Write(Encoding.ASCII.GetBytes(interventionId).Concat(new byte[32 - interventionId.Length]).ToArray());
 			writer.WriteDateTime();
 			writer.Write(0u);
 			writer.Write(20000u);
