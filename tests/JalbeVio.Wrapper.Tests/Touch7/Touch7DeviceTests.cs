@@ -74,9 +74,11 @@ namespace JalbeVio.Wrapper.Tests.Touch7
             var second = new DeadLink();
             var device = new Touch7Device();
 
+            var watch = System.Diagnostics.Stopwatch.StartNew();
             await device.Connect(first);
             await Task.Delay(200);
-            Assert.InRange(Volatile.Read(ref first.Reads), 1, 100);
+            // A poll every 10 ms, however late the busy test run ends the delay; a loop without the pause reads thousands.
+            Assert.InRange(Volatile.Read(ref first.Reads), 1, watch.ElapsedMilliseconds / 5);
             await device.Connect(second);
             await device.Disconnect();
             var reads = Volatile.Read(ref second.Reads);
